@@ -1,0 +1,55 @@
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Web;
+
+namespace Jallato
+{
+	/// <summary>
+	/// Summary description for FormVisualizzaContratto.
+	/// </summary>
+	public class FormVisualizzaContratto : System.Windows.Forms.Form
+	{
+		private string _Percorso;
+		private System.ComponentModel.Container components = null;
+
+		/// <summary>
+		/// InitializeComponent runs before the path is stored, so the designer setup never sees P;
+		/// it is kept in _Percorso.
+		/// </summary>
+		public FormVisualizzaContratto(string P)
+		{
+			InitializeComponent();
+			_Percorso=P;
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			// Owned components are released only on an explicit Dispose, not from the finalizer.
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.Size = new System.Drawing.Size(300, 300);
+			this.Text = "FormVisualizzaContratto";
+		}
+		#endregion
+	}
+}

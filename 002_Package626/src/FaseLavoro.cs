@@ -1,0 +1,67 @@
+using System;
+
+namespace Package626
+{
+	/// <summary>
+	/// Summary description for FaseLavoro.
+	/// </summary>
+	[Serializable] public class FaseLavoro : Pacchetto
+	{
+        #region Variabili e costruttori
+        private string _IdFase;
+		private string _NomeFase;
+		private Attività _Registro;
+
+		public FaseLavoro()
+		{
+			_IdFase = "";
+			_NomeFase = "";
+			_Registro = new Attività();
+		}
+		/// <summary>
+		/// Keeps what T.Clone() returns, not T itself, so T must not be null.
+		/// </summary>
+		public FaseLavoro(string IdFase, string NomeFase, Attività T)
+		{
+			_IdFase = IdFase;
+			_NomeFase = NomeFase;
+			_Registro = T.Clone();
+		}
+        #endregion
+        #region Metodi
+        public void SetAttività(Attività T)
+        {
+			_Registro = T.Clone();
+        }
+		public void SetIdFase(string IdFase)
+		{
+			_IdFase = IdFase;
+		}
+		/// <summary>
+		/// Goes through the constructor, so _Registro passes through Attività.Clone once more
+		/// rather than being assigned directly.
+		/// </summary>
+		public FaseLavoro Clone()
+        {
+            return new FaseLavoro(_IdFase, _NomeFase, _Registro);
+        }
+        #endregion
+        #region Proprietà
+        public string IdFase
+		{
+			get{return _IdFase;}
+		}
+		public string NomeFase
+		{
+			get{return _NomeFase;}
+		}
+		/// <summary>
+		/// Returns the held object, not a further clone.
+		/// </summary>
+		public Attività Attività
+		{
+			get{return _Registro;}
+		}
+        #endregion
+	}
+}
