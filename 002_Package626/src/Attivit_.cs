@@ -3,7 +3,7 @@ using System;
 namespace Package626
 {
 	/// <summary>
-	/// An activity with its risks. Rischi is copied on construction and by SetRischi, so later
+	/// An activity with its risks. TipRischi is copied on construction and by SetRischi, so later
 	/// edits to the caller's object do not reach it. The getter returns the held instance.
 	/// </summary>
 	[Serializable]
@@ -12,22 +12,22 @@ namespace Package626
 		private string _IdAttività;
 		private string _VoceAttività;
 		private string _Descrizione;
-		private Rischi _Rischi;
+		private TipRischi _Rischi;
 		public Attività():base()
 		{
 			_IdAttività="";
 			_VoceAttività="";
 			_Descrizione="";
-			_Rischi= new Rischi("");
+			_Rischi= new TipRischi("");
 		}
-		public Attività(string IdAttività,string VoceAttività,string Descrizione,Rischi T):base()
+		public Attività(string IdAttività,string VoceAttività,string Descrizione,TipRischi T):base()
 		{
 			_IdAttività=IdAttività;
 			_VoceAttività=VoceAttività;
 			_Descrizione=Descrizione;
 			_Rischi=T.Clone();
 		}
-		public void SetRischi(Rischi T){_Rischi=T.Clone();}
+		public void SetRischi(TipRischi T){_Rischi=T.Clone();}
 		public void SetIdAttività(string IdAttività) {_IdAttività=IdAttività;}
 		public Attività Clone()
 		{
@@ -36,6 +36,6 @@ namespace Package626
 		public string IdAttività{get{return this._IdAttività;}}
 		public string VoceAttività{get{return this._VoceAttività;}}
 		public string Descrizione{get{return this._Descrizione;}}
-		public Rischi Rischi{get{return this._Rischi;}}
+		public TipRischi TipRischi{get{return this._Rischi;}}
 	}
 }

@@ -7,6 +7,7 @@ namespace Package626
 	/// Descrizione di riepilogo per Dichiarazione.
 	/// </summary>
     // -------------------------------------------------------- Dichiarazione
+	[Serializable]
 	public class Dichiarazione
 	{
 		// ----------------------------------------------------------- Dati

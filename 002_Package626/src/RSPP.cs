@@ -14,6 +14,10 @@ namespace Package626
         private string _Note;
         private string _Datore;
         private DateTime _DataNascita;
+        public RSPP()
+        {
+            SetRSPP("", "", "", "", "", new DateTime(1800,1,1), "", "", "");
+        }
         public RSPP(string IdDichiarazione, string Cognome, string Nome, string Nominato, string LuogoNascita, DateTime DataNascita, string Formazione, string Note, string Datore)
         {
             _IdDichiarazione=IdDichiarazione;

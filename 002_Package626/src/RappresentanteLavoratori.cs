@@ -23,6 +23,10 @@ namespace Package626
         /// </summary>
         private bool _SI;
         private bool _NO;
+        public RappresentanteLavoratori()
+        {
+            SetRappresentanteLavoratori("", "", "", "", "", new DateTime(1800,1,1), "", "", false, false);
+        }
         public RappresentanteLavoratori(string IdDichiarazione, string Cognome, string Nome, string Nominato, string LuogoNascita, DateTime DataNascita, string Formazione, string Note, bool SI, bool NO)
         {
             _Cognome = Cognome;

@@ -17,6 +17,12 @@ namespace Package626
 		private bool _SI;
 		private bool _NO;
 
+		public RgInfortuni()
+		{
+			_IdDichiarazione = "";
+			_Registro = new ArrayList();
+			_Vidimazione = new DateTime(1800, 1, 1);
+		}
 		public void SetVidimazione(DateTime D, bool SI, bool NO)
 		{
 			_Vidimazione = D;

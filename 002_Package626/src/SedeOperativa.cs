@@ -114,16 +114,16 @@ namespace Package626
         }
         public void CheckToPrint()
         {
-            if (_Indirizzo=="")         throw new Exception("non è stato introdotto l'Indirizzo in : "+ "Dati Studio - Sede Legale");
-            if (_NumeroCivico=="")      throw new Exception("non è stato introdotto il Numero Civico in : "+ "Dati Studio - Sede Legale");
-            if (_Cap=="")               throw new Exception("non è stato introdotto il CAP in : "+ "Dati Studio - Sede Legale");
-            if (_Telefono=="")          throw new Exception("non è stato introdotto il Telefono in : "+ "Dati Studio - Sede Legale");
-            if (_Fax=="")               throw new Exception("non è stato introdotto il Fax Civico in : "+ "Dati Studio - Sede Legale");
-            if (_Città=="")             throw new Exception("non è stata introdotta la Città in : "+ "Dati Studio - Sede Legale");
-            if (_Prov=="")              throw new Exception("non è stata introdotta la Provincia in : "+ "Dati Studio - Sede Legale");
-            if (_Attività=="")          throw new Exception("non è stata introdotta l'attività in : "+ "Dati Studio - Sede Legale");
-            if (_Superfice=="")         throw new Exception("non è stata introdotta la Superficie in : "+ "Dati Studio - Sede Legale");
-            if (_Piano=="")             throw new Exception("non è stato introdotto il Piano in : "+ "Dati Studio - Sede Legale");
+            if (_Indirizzo=="")         throw new Exception("non è stato introdotto l'Indirizzo in : "+ "Dati Studio - Sede Operativa");
+            if (_NumeroCivico=="")      throw new Exception("non è stato introdotto il Numero Civico in : "+ "Dati Studio - Sede Operativa");
+            if (_Cap=="")               throw new Exception("non è stato introdotto il CAP in : "+ "Dati Studio - Sede Operativa");
+            if (_Telefono=="")          throw new Exception("non è stato introdotto il Telefono in : "+ "Dati Studio - Sede Operativa");
+            if (_Fax=="")               throw new Exception("non è stato introdotto il Fax Civico in : "+ "Dati Studio - Sede Operativa");
+            if (_Città=="")             throw new Exception("non è stata introdotta la Città in : "+ "Dati Studio - Sede Operativa");
+            if (_Prov=="")              throw new Exception("non è stata introdotta la Provincia in : "+ "Dati Studio - Sede Operativa");
+            if (_Attività=="")          throw new Exception("non è stata introdotta l'attività in : "+ "Dati Studio - Sede Operativa");
+            if (_Superfice=="")         throw new Exception("non è stata introdotta la Superficie in : "+ "Dati Studio - Sede Operativa");
+            if (_Piano=="")             throw new Exception("non è stato introdotto il Piano in : "+ "Dati Studio - Sede Operativa");
         }
         public void SetSedeOperativa(string IdSede,
             string IdDichiarazione,

@@ -4,11 +4,11 @@ using System.Collections;
 namespace Package626
 {
 	/// <summary>
-	/// Summary description for Rischi.
+	/// Summary description for TipRischi.
 	/// </summary>
 	/// 
 	[Serializable]
-	public class Rischi : Pacchetto
+	public class TipRischi : Pacchetto
 	{
 		private ArrayList _Registro;
 		private ArrayList _MacroAree;
@@ -16,7 +16,7 @@ namespace Package626
 
 		private string _IdAttività;
 
-		public Rischi(string IdAttività)
+		public TipRischi(string IdAttività)
 		{
 			_Registro = new ArrayList();
 			_MacroAree = new ArrayList();
@@ -24,9 +24,9 @@ namespace Package626
 			_IdAttività = IdAttività;
 		}
 
-		public Rischio Extract(int i)
+		public TipRischio Extract(int i)
 		{
-			return (Rischio) _Registro[i];
+			return (TipRischio) _Registro[i];
 		}
 
 		public string ExtractMacroArea(int i)
@@ -39,13 +39,13 @@ namespace Package626
 			return (string) _Categorie[i];
 		}
 
-		public bool Exist(Rischio T)
+		public bool Exist(TipRischio T)
 		{
-			for (int i =0; i<_Registro.Count; i++) if(Extract(i).IdRischio == T.IdRischio) return true;
+			for (int i =0; i<_Registro.Count; i++) if(Extract(i).IdTipRischio == T.IdTipRischio) return true;
 			return false;
 		}
 
-		public void Add(Rischio T)
+		public void Add(TipRischio T)
 		{
 			_Registro.Add(T.Clone());
 
@@ -65,28 +65,39 @@ namespace Package626
 			_Categorie.Add(C);
 		}
 
-		public Rischi Clone()
+		public TipRischi Clone()
 		{
-			Rischi T = new Rischi(_IdAttività);
+			TipRischi T = new TipRischi(_IdAttività);
 			for(int i = 0; i < _Registro.Count; i++) T.Add(Extract(i));
 			return T;
 		}
 
-		public Rischi ExtractMacroArea(string M)
+		public TipRischi ExtractMacroArea(string M)
 		{
-			Rischi T = new Rischi(_IdAttività);
+			TipRischi T = new TipRischi(_IdAttività);
 
 			for(int i = 0; i < _Registro.Count; i++)
 				if(Extract(i).MacroArea == M) T.Add(Extract(i));
 			return T;
 		}
 
-		public Rischi ExtractCategoria(string M)
+		public TipRischi ExtractCategoria(string M)
 		{
-			Rischi T = new Rischi(_IdAttività);
+			TipRischi T = new TipRischi(_IdAttività);
 
 			for(int i = 0; i < _Registro.Count; i++)
 				if(Extract(i).Categoria == M) T.Add(Extract(i));
+			return T;
+		}
+
+		/// <summary>
+		/// Preventions of every risk in list order, each once (Add skips a repeated VocePrevenzione).
+		/// </summary>
+		public TipPrevenzioni ExtractPrev()
+		{
+			TipPrevenzioni T = new TipPrevenzioni();
+			for(int i = 0; i < _Registro.Count; i++)
+				for(int l = 0; l < Extract(i).Prevenzioni.Count; l++) T.Add(Extract(i).Prevenzioni.Extract(l));
 			return T;
 		}
 

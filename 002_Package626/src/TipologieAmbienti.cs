@@ -3,28 +3,29 @@ using System.Collections;
 namespace Package626
 {
 	/// <summary>
-	/// Summary description for ListaAmbienti.
+	/// Summary description for TipologieAmbienti.
 	/// </summary>
-	public class ListaAmbienti: Pacchetto
+	[System.Serializable]
+	public class TipologieAmbienti: Pacchetto
 	{
         #region Variabili e costruttori
         private ArrayList _Registro;
 
-        public ListaAmbienti ()
+        public TipologieAmbienti ()
 		{
 			_Registro = new ArrayList();
 		}
         #endregion
         #region Metodi
-		public Ambiente Extract(int i)
+		public TipAmbiente Extract(int i)
 		{
-			return (Ambiente)_Registro[i];
+			return (TipAmbiente)_Registro[i];
 		}
 		/// <summary>
 		/// Skips T when an entry with the same NomeAmbiente exists, compared exactly and
 		/// case-sensitively. Otherwise stores T.Clone(). T must not be null.
 		/// </summary>
-		public void Add(Ambiente T)
+		public void Add(TipAmbiente T)
 		{
 			for(int i=0; i<_Registro.Count; i++)
 				if(Extract(i).NomeAmbiente == T.NomeAmbiente)
@@ -35,9 +36,9 @@ namespace Package626
 		/// <summary>
 		/// Rebuilt through Add, so order and uniqueness carry over.
 		/// </summary>
-		public ListaAmbienti Clone()
+		public TipologieAmbienti Clone()
 		{
-			ListaAmbienti R = new ListaAmbienti();
+			TipologieAmbienti R = new TipologieAmbienti();
 			for(int i=0; i<_Registro.Count; i++)
 				R.Add(this.Extract(i));
 

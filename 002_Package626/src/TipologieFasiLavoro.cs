@@ -3,28 +3,29 @@ using System.Collections;
 namespace Package626
 {
 	/// <summary>
-	/// Summary description for ListaFasiLavoro.
+	/// Summary description for TipologieFasiLavoro.
 	/// </summary>
-	public class ListaFasiLavoro : Pacchetto
+	[System.Serializable]
+	public class TipologieFasiLavoro : Pacchetto
 	{
         #region Variabili e costruttori
         private ArrayList _Registro;
 
-        public ListaFasiLavoro ()
+        public TipologieFasiLavoro ()
 		{
 			_Registro = new ArrayList();
 		}
         #endregion
         #region Metodi
-		public FaseLavoro Extract(int i)
+		public TipFaseLavoro Extract(int i)
 		{
-			return (FaseLavoro)_Registro[i];
+			return (TipFaseLavoro)_Registro[i];
 		}
 		/// <summary>
 		/// Skips T when a phase with the same NomeFase exists, even if IdFase differs. Otherwise
 		/// stores T.Clone().
 		/// </summary>
-		public void Add(FaseLavoro T)
+		public void Add(TipFaseLavoro T)
 		{
 			for(int i=0; i<_Registro.Count; i++)
 				if(Extract(i).NomeFase == T.NomeFase)
@@ -35,9 +36,9 @@ namespace Package626
 		/// <summary>
 		/// Rebuilt through Add, so order and uniqueness by NomeFase carry over.
 		/// </summary>
-		public ListaFasiLavoro Clone()
+		public TipologieFasiLavoro Clone()
 		{
-			ListaFasiLavoro R = new ListaFasiLavoro();
+			TipologieFasiLavoro R = new TipologieFasiLavoro();
 			for(int i=0; i<_Registro.Count; i++)
 				R.Add(this.Extract(i));
 

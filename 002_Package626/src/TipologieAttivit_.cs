@@ -3,28 +3,29 @@ using System.Collections;
 namespace Package626
 {
 	/// <summary>
-	/// Summary description for ListaAttività.
+	/// Summary description for TipologieAttività.
 	/// </summary>
-	public class ListaAttività : Pacchetto
+	[System.Serializable]
+	public class TipologieAttività : Pacchetto
 	{
         #region Variabili e costruttori
         private ArrayList _Registro;
 
-        public ListaAttività ()
+        public TipologieAttività ()
 		{
 			_Registro = new ArrayList();
 		}
         #endregion
         #region Metodi
-		public Attività Extract(int i)
+		public TipAttività Extract(int i)
 		{
-			return (Attività)_Registro[i];
+			return (TipAttività)_Registro[i];
 		}
 		/// <summary>
 		/// Uniqueness is by VoceAttività, case-sensitive. A duplicate is silently ignored, and T
 		/// must not be null.
 		/// </summary>
-		public void Add(Attività T)
+		public void Add(TipAttività T)
 		{
 			for(int i=0; i<_Registro.Count; i++)
 				if(Extract(i).VoceAttività == T.VoceAttività)
@@ -32,22 +33,22 @@ namespace Package626
 
 			_Registro.Add(T.Clone());
 		}
-		public ListaAttività Clone()
+		public TipologieAttività Clone()
 		{
-			ListaAttività R = new ListaAttività();
+			TipologieAttività R = new TipologieAttività();
 			for(int i=0; i<_Registro.Count; i++)
 				R.Add(this.Extract(i));
 
 			return R;
 		}
 		/// <summary>
-		/// Matches on IdAttività, not VoceAttività, so Exist and the duplicate check in Add can
+		/// Matches on IdTipAttività, not VoceAttività, so Exist and the duplicate check in Add can
 		/// disagree.
 		/// </summary>
-		public bool Exist(Attività T)
+		public bool Exist(TipAttività T)
 		{
 			for(int i=0; i<_Registro.Count; i++)
-				if(Extract(i).IdAttività == T.IdAttività)
+				if(Extract(i).IdTipAttività == T.IdTipAttività)
 					return true;
 
 			return false;

@@ -3,25 +3,25 @@ using System;
 namespace Package626
 {
 	/// <summary>
-	/// Summary description for FaseLavoro.
+	/// Summary description for TipFaseLavoro.
 	/// </summary>
-	[Serializable] public class FaseLavoro : Pacchetto
+	[Serializable] public class TipFaseLavoro : Pacchetto
 	{
         #region Variabili e costruttori
         private string _IdFase;
 		private string _NomeFase;
-		private Attività _Registro;
+		private TipologieAttività _Registro;
 
-		public FaseLavoro()
+		public TipFaseLavoro()
 		{
 			_IdFase = "";
 			_NomeFase = "";
-			_Registro = new Attività();
+			_Registro = new TipologieAttività();
 		}
 		/// <summary>
 		/// Keeps what T.Clone() returns, not T itself, so T must not be null.
 		/// </summary>
-		public FaseLavoro(string IdFase, string NomeFase, Attività T)
+		public TipFaseLavoro(string IdFase, string NomeFase, TipologieAttività T)
 		{
 			_IdFase = IdFase;
 			_NomeFase = NomeFase;
@@ -29,7 +29,7 @@ namespace Package626
 		}
         #endregion
         #region Metodi
-        public void SetAttività(Attività T)
+        public void SetAttività(TipologieAttività T)
         {
 			_Registro = T.Clone();
         }
@@ -41,9 +41,9 @@ namespace Package626
 		/// Goes through the constructor, so _Registro passes through Attività.Clone once more
 		/// rather than being assigned directly.
 		/// </summary>
-		public FaseLavoro Clone()
+		public TipFaseLavoro Clone()
         {
-            return new FaseLavoro(_IdFase, _NomeFase, _Registro);
+            return new TipFaseLavoro(_IdFase, _NomeFase, _Registro);
         }
         #endregion
         #region Proprietà
@@ -58,7 +58,7 @@ namespace Package626
 		/// <summary>
 		/// Returns the held object, not a further clone.
 		/// </summary>
-		public Attività Attività
+		public TipologieAttività Attività
 		{
 			get{return _Registro;}
 		}

@@ -3,27 +3,28 @@ using System.Collections;
 namespace Package626
 {
 	/// <summary>
-	/// Summary description for ListaDPI.
+	/// Summary description for TipologieDPI.
 	/// </summary>
-	public class ListaDPI : Pacchetto
+	[System.Serializable]
+	public class TipologieDPI : Pacchetto
 	{
         #region Variabili e costruttori
         private ArrayList _Registro;
 
-        public ListaDPI ()
+        public TipologieDPI ()
 		{
 			_Registro = new ArrayList();
 		}
         #endregion
         #region Metodi
-		public DPI Extract(int i)
+		public TipologiaDPI Extract(int i)
 		{
-			return (DPI)_Registro[i];
+			return (TipologiaDPI)_Registro[i];
 		}
 		/// <summary>
 		/// Skips T if an entry with the same VoceDPI exists, and stores T.Clone() otherwise.
 		/// </summary>
-		public void Add(DPI T)
+		public void Add(TipologiaDPI T)
 		{
 			for(int i=0; i<_Registro.Count; i++)
 				if(Extract(i).VoceDPI == T.VoceDPI)
@@ -35,7 +36,7 @@ namespace Package626
 		/// Merges in T's order with the same VoceDPI check, so entries of T already present are
 		/// dropped.
 		/// </summary>
-		public void Add(ListaDPI T)
+		public void Add(TipologieDPI T)
 		{
 			for(int i=0; i<T.Count; i++)
 				this.Add(T.Extract(i));
@@ -43,7 +44,7 @@ namespace Package626
 		/// <summary>
 		/// Looks up by IdDPI, a different key from the one Add uses.
 		/// </summary>
-		public bool Exist(DPI T)
+		public bool Exist(TipologiaDPI T)
 		{
 			for(int i=0; i<_Registro.Count; i++)
 				if(Extract(i).IdDPI == T.IdDPI)
@@ -51,9 +52,9 @@ namespace Package626
 
 			return false;
 		}
-		public ListaDPI Clone()
+		public TipologieDPI Clone()
 		{
-			ListaDPI R = new ListaDPI();
+			TipologieDPI R = new TipologieDPI();
 			for(int i=0; i<_Registro.Count; i++)
 				R.Add(this.Extract(i));
 

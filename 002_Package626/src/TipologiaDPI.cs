@@ -3,23 +3,23 @@ using System;
 namespace Package626
 {
 	/// <summary>
-	/// Summary description for DPI.
+	/// Summary description for TipologiaDPI.
 	/// </summary>
-	[Serializable] public class DPI : Pacchetto
+	[Serializable] public class TipologiaDPI : Pacchetto
 	{
         #region Variabili e costruttori
         private string _IdDPI;
 		private string _VoceDPI;
 
-		public DPI()
+		public TipologiaDPI()
 		{
 			_IdDPI = "";
 			_VoceDPI = "";
 		}
 		/// <summary>
-		/// No checks. ListaDPI.Add skips entries by VoceDPI, while ListaDPI.Exist matches by IdDPI.
+		/// No checks. TipologieDPI.Add skips entries by VoceDPI, while TipologieDPI.Exist matches by IdDPI.
 		/// </summary>
-		public DPI(string IdDPI, string VoceDPI)
+		public TipologiaDPI(string IdDPI, string VoceDPI)
 		{
 			_IdDPI = IdDPI;
 			_VoceDPI = VoceDPI;
@@ -33,9 +33,9 @@ namespace Package626
 		/// <summary>
 		/// Both fields are strings, so the clone is independent.
 		/// </summary>
-		public DPI Clone()
+		public TipologiaDPI Clone()
         {
-            return new DPI(_IdDPI, _VoceDPI);
+            return new TipologiaDPI(_IdDPI, _VoceDPI);
         }
         #endregion
         #region Proprietà
