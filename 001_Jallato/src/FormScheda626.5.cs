@@ -363,6 +363,7 @@ namespace Jallato
 				UDatiStudio.Size=new Size(PannelloStudio.Width-80,PannelloStudio.Height-40);
 				PannelloStudio.Controls.Add(UDatiStudio);} 
 
+			Linguetta=e.Node.Index;
 			PannelloStudio.AutoScroll=true;
 		}
 

@@ -297,7 +297,7 @@ namespace Jallato
                 Corrente.ListaAdempimenti.Remove(((NumericUpDown)sender).Name.Substring(0, ((NumericUpDown)sender).Name.Length - 1));
                 CompilaAdempimenti();
             }
-            A.ReadOnly = false;
+            A.ReadOnly = true;
         }
         private void C2_ValueChanged(object sender, EventArgs e)
         {
@@ -351,7 +351,7 @@ namespace Jallato
                 Corrente.ListaAdempimenti.Remove(((NumericUpDown)sender).Name.Substring(0, ((NumericUpDown)sender).Name.Length - 1));
                 CompilaAdempimenti();
             }
-            A.ReadOnly = false;
+            A.ReadOnly = true;
         }
 
         /// <summary>

@@ -32,6 +32,7 @@ namespace Jallato
             catch (Exception tErrore)
             {
                 TP = 1;
+                PG = 0;
                 throw new Exception(tErrore.Message);
             }
             try
@@ -613,10 +614,8 @@ namespace Jallato
             {
                 if(tabControl1.TabPages.Count==8)
                 {
-                    tabControl1.TabPages.Add(tabPageAdempimenti);
-                    TabPage TP = tabControl1.TabPages[7];
-                    tabControl1.TabPages[7]=tabControl1.TabPages[8];
-                    tabControl1.TabPages[8]=TP;
+                    // Prescrizioni goes back before Documenti, which stays last.
+                    tabControl1.TabPages.Insert(7, tabPageAdempimenti);
                 }  
             }
             PannelloAdempimenti.Controls.Clear();

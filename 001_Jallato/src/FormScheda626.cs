@@ -95,17 +95,15 @@ namespace Jallato
             // tabControl1
             // 
             this.tabControl1.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
-            this.tabControl1.Controls.Add(this.tabPageDatiStudio);
             this.tabControl1.Controls.Add(this.tabPagePremessa);
-            this.tabControl1.Controls.Add(this.tabPage3);
-            this.tabControl1.Controls.Add(this.tabPageRischi);
-            this.tabControl1.Controls.Add(this.tabPageAntincendio);
-            this.tabControl1.Controls.Add(this.tabPageAmbienteLavoro);
-            this.tabControl1.Controls.Add(this.tabPagePrimosoccorso);
-            this.tabControl1.Controls.Add(this.tabPage4);
-            this.tabControl1.Controls.Add(this.tabPageDocumenti);
+            this.tabControl1.Controls.Add(this.tabPageDatiStudio);
             this.tabControl1.Controls.Add(this.tabPageAttrezzature);
+            this.tabControl1.Controls.Add(this.tabPageAmbienteLavoro);
+            this.tabControl1.Controls.Add(this.tabPageAntincendio);
+            this.tabControl1.Controls.Add(this.tabPagePrimosoccorso);
+            this.tabControl1.Controls.Add(this.tabPageRischi);
             this.tabControl1.Controls.Add(this.tabPageAdempimenti);
+            this.tabControl1.Controls.Add(this.tabPageDocumenti);
             this.tabControl1.HotTrack = true;
             this.tabControl1.Location = new System.Drawing.Point(8, 24);
             this.tabControl1.Name = "tabControl1";

@@ -167,7 +167,7 @@ namespace Jallato
 				labelattivita.Visible=false;
 				ListaAttività.Visible=false;
 				ListaMacroaree.Visible=false;
-				Corrente=new FormPremessa(Standalone);
+				Corrente=new FormConfiguraPremessa(Standalone);
 			}
 			else
 				if (treeView1.SelectedNode.Index==1)
@@ -175,7 +175,7 @@ namespace Jallato
 				labelattivita.Visible=false;
 				ListaAttività.Visible=false;
 				ListaMacroaree.Visible=false;
-				Corrente=new FormSchedaStudio(this,Standalone,new Package626.Dichiarazione());			
+				Corrente=new FormScheda626(FormChiamante,Standalone,new Package626.Dichiarazione());			
 			}
 				else
 					if (treeView1.SelectedNode.Index==2)
