@@ -306,6 +306,9 @@ namespace Jallato
 
         public void Stampata()
         {
+            // The printer dialog and the progress window belong to the form's thread: the print
+            // thread hands the work over to it.
+            if (InvokeRequired) { Invoke(new ThreadStart(Stampata)); return; }
             System.Drawing.Printing.PrintDocument pdoc = new System.Drawing.Printing.PrintDocument();
             this.printDialog1.Document = pdoc;
             if (printDialog1.ShowDialog() == DialogResult.OK)

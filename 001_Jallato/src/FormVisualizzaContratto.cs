@@ -11,6 +11,7 @@ namespace Jallato
 	public class FormVisualizzaContratto : System.Windows.Forms.Form
 	{
 		private string _Percorso;
+		private System.Windows.Forms.TextBox Testo;
 		private System.ComponentModel.Container components = null;
 
 		/// <summary>
@@ -21,6 +22,7 @@ namespace Jallato
 		{
 			InitializeComponent();
 			_Percorso=P;
+			Testo.Text=System.IO.File.ReadAllText(_Percorso).Replace("\n", "\r\n");
 		}
 
 		/// <summary>
@@ -47,8 +49,23 @@ namespace Jallato
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.Size = new System.Drawing.Size(300, 300);
-			this.Text = "FormVisualizzaContratto";
+			this.Testo = new System.Windows.Forms.TextBox();
+			this.SuspendLayout();
+			// 
+			// Testo
+			// 
+			this.Testo.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.Testo.Multiline = true;
+			this.Testo.Name = "Testo";
+			this.Testo.ReadOnly = true;
+			this.Testo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			// 
+			// FormVisualizzaContratto
+			// 
+			this.Controls.Add(this.Testo);
+			this.Size = new System.Drawing.Size(640, 480);
+			this.Text = "Contratto di licenza";
+			this.ResumeLayout(false);
 		}
 		#endregion
 	}

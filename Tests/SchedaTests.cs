@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Jallato;
+using MotoreDati626;
+using Package626;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The windows as the program joins them: the main window, the card of a declaration and the side panel.
+    /// </summary>
+    public class SchedaTests
+    {
+        static T Trova<T>(Control C, string Nome) where T : Control
+        {
+            return (T)C.Controls.Find(Nome, true).First();
+        }
+
+        static void Link(Control C, string Nome)
+        {
+            C.GetType().GetMethod(Nome + "_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { null, null });
+        }
+
+        static FormScheda626 Scheda(string Cartella, out Form1 Principale)
+        {
+            Principale = new Form1(Cartella);
+            FormScheda626 S = new FormScheda626(Principale, new Dati626(Cartella), new Dichiarazione());
+            S.Show();
+            return S;
+        }
+
+        [Fact]
+        public void SchedaSalvataRiapertaEdEliminata()
+        {
+            string Cartella = Ambiente.NuoviDati();
+            Form1 F;
+            FormScheda626 S = Scheda(Cartella, out F);
+            MenuItem Apri = F.Menu.MenuItems[0].MenuItems[1];
+            Assert.Equal(0, Apri.MenuItems.Count);
+
+            Trova<DateTimePicker>(S, "Data").Value = new DateTime(2026, 5, 4);
+            Trova<TextBox>(S, "AT2Q").Text = "1";
+            S.AddRiunito(new Riunito("", "", 3, "Guanti in nitrile", "SI", "Annuale", ""));
+            S.Salva();
+
+            Dichiarazione D = new Dati626(Cartella).RequestPacchetto(new Dichiarazioni()).Extract(0);
+            Assert.Equal(new DateTime(2026, 5, 4), D.Data.Date);
+            Assert.Equal("Guanti in nitrile", D.DatiRiuniti.Extract(0).Descrizione);
+            Assert.Equal("1", D.ATRisposte.Extract("AT2Q").Quantità);
+            Assert.Equal(1, Apri.MenuItems.Count);
+            Assert.Equal(1, new Form1(Cartella).Menu.MenuItems[0].MenuItems[1].MenuItems.Count);
+
+            S.Elimina();
+            Assert.True(S.Eliminata);
+            Assert.Equal(0, new Dati626(Cartella).RequestPacchetto(new Dichiarazioni()).Count);
+        }
+
+        [Fact]
+        public void GradoDelRischioAggiungeLaPrescrizione()
+        {
+            Form1 F;
+            FormScheda626 S = Scheda(Ambiente.NuoviDati(), out F);
+            TabControl T = Trova<TabControl>(S, "tabControl1");
+            Assert.Equal(8, T.TabPages.Count);
+            Trova<NumericUpDown>(S, "RI1P").Value = 3;
+            Assert.Equal("B", Trova<TextBox>(S, "RI1I").Text);
+            Assert.True(Trova<TextBox>(S, "RI1I").ReadOnly);
+            Assert.Equal("Prescrizioni", T.TabPages[7].Text);
+            Assert.Equal("Documenti", T.TabPages[8].Text);
+            Assert.Equal("Rischio biologico da contatto con sangue e saliva", S.DC.ListaAdempimenti.Extract(0).RischioTXT);
+            Trova<NumericUpDown>(S, "RI1P").Value = 1;
+            Assert.Equal(0, S.DC.ListaAdempimenti.Count);
+            Assert.Equal(8, T.TabPages.Count);
+        }
+
+        [Fact]
+        public void EditoriDatiStudioSalvanoAlCambioDiVoce()
+        {
+            Form1 F;
+            FormScheda626 S = Scheda(Ambiente.NuoviDati(), out F);
+            TreeView L = Trova<TreeView>(S, "ListaStudio");
+            Trova<TabControl>(S, "tabControl1").SelectedIndex = 1;
+
+            L.SelectedNode = L.Nodes[0];
+            Trova<TextBox>(S, "Studio").Text = "STUDIO ROSSI";
+            L.SelectedNode = L.Nodes[7];
+            Trova<RadioButton>(S, "radioButton1").Checked = true;
+            Trova<TextBox>(S, "Cognome").Text = "Bianchi";
+            L.SelectedNode = L.Nodes[3];
+            Trova<TextBox>(S, "Cognome").Text = "Verdi";
+            Trova<TextBox>(S, "Nome").Text = "Anna";
+            Trova<TextBox>(S, "LuogoNascita").Text = "Roma";
+            Trova<TextBox>(S, "DataNascita").Text = new DateTime(1990, 2, 3).ToShortDateString();
+            Trova<TextBox>(S, "Mansione").Text = "Assistente";
+            Trova<Button>(S, "button1").PerformClick();
+            L.SelectedNode = L.Nodes[0];
+
+            Assert.Equal("STUDIO ROSSI", S.DC.DatiSedeLegale.StudioOdontoiatrico);
+            Assert.True(S.DC.DatiMedico.SI);
+            Assert.Equal("Bianchi", S.DC.DatiMedico.Cognome);
+            Assert.Equal("Assistente", S.DC.DatiDipendenti.Extract(0).Mansione);
+            Assert.Equal("Assistente", S.DC.DatiDipendenti.Mansioni.Extract(0));
+
+            // The worker becomes the workers' representative through the import window.
+            L.SelectedNode = L.Nodes[6];
+            UserPack U = (UserPack)Trova<TextBox>(S, "Cognome").Parent;
+            Link(U, "linkLabel3");
+            FormSeleziona Sel = Application.OpenForms.OfType<FormSeleziona>().Last();
+            ListView Lista = Trova<ListView>(Sel, "Lista");
+            Lista.FocusedItem = Lista.Items[0];
+            Link(Sel, "linkLabel1");
+            Assert.Equal("Verdi", Trova<TextBox>(S, "Cognome").Text);
+            L.SelectedNode = L.Nodes[0];
+            Assert.True(S.DC.DatiRappresentante.SI);
+            Assert.Equal("Anna", S.DC.DatiRappresentante.Nome);
+        }
+
+        [Fact]
+        public void RegistroInfortuniConLaVoce()
+        {
+            Form1 F;
+            FormScheda626 S = Scheda(Ambiente.NuoviDati(), out F);
+            TreeView L = Trova<TreeView>(S, "ListaStudio");
+            Trova<TabControl>(S, "tabControl1").SelectedIndex = 1;
+            L.SelectedNode = L.Nodes[11];
+            Trova<TextBox>(S, "Vidimazione").Text = new DateTime(2020, 1, 2).ToShortDateString();
+            Trova<RadioButton>(S, "radioButton1").Checked = true;
+            Trova<Button>(S, "button1").PerformClick();
+            FormVoceRG V = Application.OpenForms.OfType<FormVoceRG>().Last();
+            Trova<TextBox>(V, "Giorno").Text = "4";
+            Trova<TextBox>(V, "Mese").Text = "3";
+            Trova<TextBox>(V, "Anno").Text = "2021";
+            Trova<TextBox>(V, "Mansione").Text = "Igienista";
+            Trova<TextBox>(V, "Giorni").Text = "2";
+            Trova<Button>(V, "button1").PerformClick();
+            Assert.Equal(1, S.DC.DatiRGInfortuni.Count);
+            L.SelectedNode = L.Nodes[0];
+            Assert.Equal(new DateTime(2020, 1, 2), S.DC.DatiRGInfortuni.Vidimazione);
+            Assert.True(S.DC.DatiRGInfortuni.SI);
+            Assert.Equal("Igienista", S.DC.DatiRGInfortuni.Extract(0).Mansione);
+        }
+
+        [Fact]
+        public void NotaDellAttrezzaturaTornaNellaRisposta()
+        {
+            Form1 F;
+            FormScheda626 S = Scheda(Ambiente.NuoviDati(), out F);
+            Trova<TextBox>(S, "AT1Q").Text = "1";
+            TextBox Nota = Trova<TextBox>(S, "AT1N");
+            new FormNota(S, Nota, Nota.Text).Show();
+            FormNota N = Application.OpenForms.OfType<FormNota>().Last();
+            Trova<TextBox>(N, "Nota").Text = "Riunito Castellini";
+            Trova<Button>(N, "button1").PerformClick();
+            S.Salva();
+            Assert.Equal("Riunito Castellini", S.DC.ATRisposte.Extract("AT1Q").Nota);
+        }
+
+        [Fact]
+        public void StampaFermataDallaLicenza()
+        {
+            Form1 F;
+            FormScheda626 S = Scheda(Ambiente.NuoviDati(), out F);
+            typeof(FormScheda626).GetField("FStampa", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(S, new FormStampainCorso());
+            Exception e = Assert.Throws<Exception>(() => S.SaveToPrint());
+            Assert.StartsWith("La licenza introdotta non è valida", e.Message);
+        }
+
+        [Fact]
+        public void TelecomandoApreIRischiDellAttività()
+        {
+            string Cartella = Ambiente.NuoviDati();
+            Form1 F = new Form1(Cartella);
+            F.Show();
+            FormTelecomando T = new FormTelecomando(F, new Dati626(Cartella));
+            T.MdiParent = F;
+            T.Show();
+            Trova<TreeView>(T, "ListaAttività").Nodes[1].Checked = true;
+            FormCompilaRischi C = F.MdiChildren.OfType<FormCompilaRischi>().Single();
+            string[] Voci = C.Controls.Find("PanRis", true).First().Controls.OfType<CheckBox>().Select(c => c.Text).ToArray();
+            Assert.Equal(new[] { "Puntura con aghi e strumenti taglienti", "Esposizione a disinfettanti" }, Voci);
+            Assert.Equal("Attività : Chirurgia orale", Trova<Label>(C, "Intestazione").Text);
+        }
+    }
+}
