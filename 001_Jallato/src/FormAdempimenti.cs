@@ -54,6 +54,7 @@ namespace Jallato
 			this.Testo.Text = "ADEMPIMENTI DEL DATORE DI LAVORO\r\n\r\n- Valutare tutti i rischi ed elaborare il documento di valutazione dei rischi, con data certa.\r\n- Designare il responsabile del servizio di prevenzione e protezione (RSPP).\r\n- Nominare il medico competente, ove sia prevista la sorveglianza sanitaria.\r\n- Designare gli addetti alla prevenzione incendi e al primo soccorso e curarne la formazione.\r\n- Fornire ai lavoratori i dispositivi di protezione individuale necessari.\r\n- Informare, formare e addestrare i lavoratori sui rischi e sulle misure adottate.\r\n- Consultare il rappresentante dei lavoratori per la sicurezza (RLS).\r\n- Tenere aggiornato il registro degli infortuni e comunicare gli infortuni all'INAIL.\r\n- Curare la manutenzione periodica di impianti, attrezzature e presidi antincendio.\r\n- Aggiornare la valutazione dei rischi a ogni variazione significativa.";
 			this.Testo.Multiline = true;
 			this.Testo.ReadOnly = true;
+			this.Testo.TabStop = false;
 			this.Testo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.Testo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			// 

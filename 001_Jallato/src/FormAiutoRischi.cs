@@ -69,6 +69,7 @@ namespace Jallato
 			this.Testo.Text = "";
 			this.Testo.Multiline = true;
 			this.Testo.ReadOnly = true;
+			this.Testo.TabStop = false;
 			this.Testo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			// 
 			// button1

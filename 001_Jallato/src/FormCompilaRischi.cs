@@ -22,9 +22,9 @@ namespace Jallato
 		{
 			InitializeComponent();
 			Rischi=new UsMacroAree(new Package626.TipAttività("","","",R));
-			Rischi.Location=new Point(8,64);
-			Rischi.Anchor=AnchorStyles.Top|AnchorStyles.Bottom|AnchorStyles.Left|AnchorStyles.Right;
+			Rischi.Dock=DockStyle.Fill;
 			this.Controls.Add(Rischi);
+			Rischi.BringToFront();
 		}
 
 		/// <summary>
@@ -55,11 +55,12 @@ namespace Jallato
 			// Intestazione
 			// 
 			this.Intestazione.Font = new System.Drawing.Font("Palatino Linotype", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.Intestazione.Location = new System.Drawing.Point(8, 8);
+			this.Intestazione.Location = new System.Drawing.Point(0, 0);
 			this.Intestazione.Name = "Intestazione";
 			this.Intestazione.Size = new System.Drawing.Size(816, 48);
 			this.Intestazione.TabIndex = 1;
 			this.Intestazione.Text = "";
+			this.Intestazione.Dock = System.Windows.Forms.DockStyle.Top;
 			// 
 			// FormCompilaRischi
 			// 

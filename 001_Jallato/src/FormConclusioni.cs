@@ -54,6 +54,7 @@ namespace Jallato
 			this.Testo.Text = "CONCLUSIONI\r\n\r\nLa valutazione dei rischi è stata condotta esaminando i luoghi di lavoro, le attrezzature, le attività svolte e i lavoratori esposti. Per ciascun rischio rilevato sono stati stimati la probabilità e la gravità del danno, e per i rischi non trascurabili sono state individuate le misure di prevenzione e protezione e i dispositivi di protezione individuale.\r\n\r\nIl datore di lavoro attua le misure indicate secondo le priorità stabilite, ne verifica l'efficacia e aggiorna il documento in occasione di modifiche significative del processo produttivo o dell'organizzazione del lavoro, dopo infortuni significativi o quando i risultati della sorveglianza sanitaria ne evidenzino la necessità.";
 			this.Testo.Multiline = true;
 			this.Testo.ReadOnly = true;
+			this.Testo.TabStop = false;
 			this.Testo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.Testo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			// 

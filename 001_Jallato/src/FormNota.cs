@@ -66,6 +66,7 @@ namespace Jallato
 			this.Aiuto.Text = "";
 			this.Aiuto.Multiline = true;
 			this.Aiuto.ReadOnly = true;
+			this.Aiuto.TabStop = false;
 			this.Aiuto.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			// 
 			// Nota

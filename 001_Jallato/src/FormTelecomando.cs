@@ -203,6 +203,9 @@ namespace Jallato
 			if (Corrente!=null)
 			{
 				Corrente.Text=treeView1.SelectedNode.Text;
+				// Every section form takes the place and size the panel gives it.
+				Corrente.StartPosition=FormStartPosition.Manual;
+				Corrente.WindowState=FormWindowState.Normal;
 				Corrente.MdiParent=FormChiamante;
 				Corrente.Location =  new System.Drawing.Point(this.Width,0);
 				// The width fills the rest of the parent, minus a 12-pixel margin. For example, a

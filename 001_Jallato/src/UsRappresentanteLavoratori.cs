@@ -266,9 +266,9 @@ namespace Jallato
 			// 
 			// linkLabel2
 			// 
-			this.linkLabel2.Location = new System.Drawing.Point(656, 256);
+			this.linkLabel2.Location = new System.Drawing.Point(728, 280);
 			this.linkLabel2.Name = "linkLabel2";
-			this.linkLabel2.Size = new System.Drawing.Size(112, 24);
+			this.linkLabel2.Size = new System.Drawing.Size(40, 24);
 			this.linkLabel2.TabIndex = 20;
 			this.linkLabel2.TabStop = true;
 			this.linkLabel2.Text = "Aiuto";

@@ -564,9 +564,9 @@ namespace Jallato
 			// 
 			// linkLabel2
 			// 
-			this.linkLabel2.Location = new System.Drawing.Point(656, 216);
+			this.linkLabel2.Location = new System.Drawing.Point(728, 240);
 			this.linkLabel2.Name = "linkLabel2";
-			this.linkLabel2.Size = new System.Drawing.Size(112, 24);
+			this.linkLabel2.Size = new System.Drawing.Size(40, 24);
 			this.linkLabel2.TabIndex = 49;
 			this.linkLabel2.TabStop = true;
 			this.linkLabel2.Text = "Aiuto";
@@ -574,9 +574,9 @@ namespace Jallato
 			// 
 			// linkLabel3
 			// 
-			this.linkLabel3.Location = new System.Drawing.Point(656, 272);
+			this.linkLabel3.Location = new System.Drawing.Point(728, 296);
 			this.linkLabel3.Name = "linkLabel3";
-			this.linkLabel3.Size = new System.Drawing.Size(112, 24);
+			this.linkLabel3.Size = new System.Drawing.Size(40, 24);
 			this.linkLabel3.TabIndex = 50;
 			this.linkLabel3.TabStop = true;
 			this.linkLabel3.Text = "Aiuto";
