@@ -183,6 +183,8 @@ namespace Tests
             string[] Voci = C.Controls.Find("PanRis", true).First().Controls.OfType<CheckBox>().Select(c => c.Text).ToArray();
             Assert.Equal(new[] { "Puntura con aghi e strumenti taglienti", "Esposizione a disinfettanti" }, Voci);
             Assert.Equal("Attività : Chirurgia orale", Trova<Label>(C, "Intestazione").Text);
+            Trova<TreeView>(T, "ListaAttività").Nodes[0].Checked = true;
+            Assert.Equal("Attività : Igiene orale", Trova<Label>(F.MdiChildren.OfType<FormCompilaRischi>().Single(), "Intestazione").Text);
         }
     }
 }

@@ -288,6 +288,7 @@ namespace Jallato
 			// RiempiTipologie adds the nodes in order.
 			if (e.Node.Checked==false)
 				return;
+			if (Corrente!=null)	Corrente.Close();
 			TCorrente=TCorrenti.Extract(e.Node.Index);
 			Corrente=new FormCompilaRischi(this,Standalone,TCorrente.Rischi);
 			Corrente.MdiParent=FormChiamante;
