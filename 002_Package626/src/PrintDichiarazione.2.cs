@@ -307,26 +307,29 @@ namespace Package626
 
 		private void PrintSIAM()
 		{
-			if (Corrente.AMRisposte.GetAdempimenti().Count > 0) StampaAmbiente(Corrente.AMRisposte.GetAdempimenti(), WA);
+			RisposteAM SI = Corrente.AMRisposte.GetAdempimenti();
+			if (SI.Count > 0) StampaAmbiente(SI, WA);
 		}
 
 		private void PrintSIAI()
 		{
-			if (Corrente.AIRisposte.GetAdempimenti().Count > 0) PrintAI(Corrente.AIRisposte.GetAdempimenti(), WA);
+			RisposteAI SI = Corrente.AIRisposte.GetAdempimenti();
+			if (SI.Count > 0) PrintAI(SI, WA);
 		}
 
 		private void PrintSIPS()
 		{
-			if (Corrente.PSRisposte.GetAdempimenti().Count > 0) StampaPS(Corrente.PSRisposte.GetAdempimenti(), WA);
+			RispostePS SI = Corrente.PSRisposte.GetAdempimenti();
+			if (SI.Count > 0) StampaPS(SI, WA);
 		}
 
 		/// <summary>
 		/// The answers NO with what they require, and the risk class P x G gives them.
 		/// </summary>
-		private void PrintNO(string Titolo, System.Collections.ArrayList R)
+		private void PrintNO(string Sezione, System.Collections.ArrayList R)
 		{
 			if (R.Count == 0) return;
-			this.Titolo(Titolo);
+			Titolo(Sezione);
 			Tabella(R);
 		}
 
