@@ -44,6 +44,8 @@ namespace Tests
 
             Trova<DateTimePicker>(S, "Data").Value = new DateTime(2026, 5, 4);
             Trova<TextBox>(S, "AT2Q").Text = "1";
+            Assert.True(Trova<CheckBox>(S, "DOC1").Checked && Trova<CheckBox>(S, "DOC2").Checked);
+            Trova<CheckBox>(S, "DOC1").Checked = false;
             S.AddRiunito(new Riunito("", "", 3, "Guanti in nitrile", "SI", "Annuale", ""));
             S.Salva();
 
@@ -53,6 +55,10 @@ namespace Tests
             Assert.Equal("1", D.ATRisposte.Extract("AT2Q").Quantità);
             Assert.Equal(1, Apri.MenuItems.Count);
             Assert.Equal(1, new Form1(Cartella).Menu.MenuItems[0].MenuItems[1].MenuItems.Count);
+            FormScheda626 Riaperta = new FormScheda626(F, new Dati626(Cartella), D);
+            Riaperta.Show();
+            Assert.False(Trova<CheckBox>(Riaperta, "DOC1").Checked);
+            Assert.True(Trova<CheckBox>(Riaperta, "DOC2").Checked);
 
             S.Elimina();
             Assert.True(S.Eliminata);
@@ -134,8 +140,14 @@ namespace Tests
             Trova<TextBox>(V, "Giorno").Text = "4";
             Trova<TextBox>(V, "Mese").Text = "3";
             Trova<TextBox>(V, "Anno").Text = "2021";
-            Trova<TextBox>(V, "Mansione").Text = "Igienista";
             Trova<TextBox>(V, "Giorni").Text = "2";
+            Trova<Button>(V, "button1").PerformClick();
+            // An entry saved without a Mansione is edited, not added again.
+            ListView Lista = Trova<ListView>(S, "Lista");
+            Lista.FocusedItem = Lista.Items[0];
+            Trova<Button>(S, "button2").PerformClick();
+            V = Application.OpenForms.OfType<FormVoceRG>().Last();
+            Trova<TextBox>(V, "Mansione").Text = "Igienista";
             Trova<Button>(V, "button1").PerformClick();
             Assert.Equal(1, S.DC.DatiRGInfortuni.Count);
             L.SelectedNode = L.Nodes[0];

@@ -601,7 +601,7 @@ namespace Jallato
             for (int i = 0; i < PannelloDocumenti.Controls.Count; i++)
             { 
                 CC = PannelloDocumenti.Controls[i];
-                if (CC is System.Windows.Forms.CheckBox)
+                if (CC is System.Windows.Forms.CheckBox && Corrente.DocRisposte.Extract(CC.Name).IdRisposta != "")
                     ((System.Windows.Forms.CheckBox)CC).Checked = Corrente.DocRisposte.Extract(CC.Name).SI;                
             }
         }

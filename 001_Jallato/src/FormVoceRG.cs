@@ -34,9 +34,9 @@ namespace Jallato
 		public FormVoceRG(UsRegistro U,VoceRGInfortuni V)
 		{
 			InitializeComponent();
-			// An empty Mansione marks the entry as new: saving adds it to Chiamante, otherwise it
-			// updates it.
-			Nuovo=(V.Mansione=="");
+			// An empty IdVoce marks the entry as new (UsRegistro.Add gives it one): saving adds it
+			// to Chiamante, otherwise it updates it.
+			Nuovo=(V.IdVoce=="");
 			Chiamante=U;
 			Corrente=V;
 			// Riempi reads Corrente, so it must come after the assignment.
