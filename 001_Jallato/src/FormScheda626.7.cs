@@ -601,8 +601,11 @@ namespace Jallato
             for (int i = 0; i < PannelloDocumenti.Controls.Count; i++)
             { 
                 CC = PannelloDocumenti.Controls[i];
-                if (CC is System.Windows.Forms.CheckBox && Corrente.DocRisposte.Extract(CC.Name).IdRisposta != "")
-                    ((System.Windows.Forms.CheckBox)CC).Checked = Corrente.DocRisposte.Extract(CC.Name).SI;                
+                if (CC is System.Windows.Forms.CheckBox)
+                {
+                    RispostaDoc R = Corrente.DocRisposte.Extract(CC.Name);
+                    if (R.IdRisposta != "") ((System.Windows.Forms.CheckBox)CC).Checked = R.SI;
+                }
             }
         }
 
