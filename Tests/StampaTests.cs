@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using MotoreDati626;
@@ -43,6 +44,12 @@ namespace Tests
             Assert.Contains("Rischio biologico\tUsare i guanti\tUrgenti", T);
             Assert.Contains("Gli infortuni sono annotati nel registro", T);
             Assert.Contains(D.DatiSedeLegale.ToText(), T);
+
+            // A step that fails still closes Word's document.
+            File.Delete(Path.Combine(Dati.Dati, "Database", "AIO.bmp"));
+            PR = new PrintDichiarazione(D, Premessa, new ProgressBar(), Dati.Dati, new TextBox());
+            Assert.Throws<FileNotFoundException>(() => PR.Print("Stampante"));
+            Assert.True(((Microsoft.Office.Interop.Word._Document)typeof(PrintDichiarazione).GetField("oDoc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PR)).Chiuso);
         }
     }
 }

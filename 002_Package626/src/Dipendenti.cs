@@ -52,7 +52,7 @@ namespace Package626
 			AddQualifica(S.Qualifica);
 			_Mans.Add(S.Mansione);
 			_Cont.Add(S.TipoContratto);
-			_Qual.Add(S.Sesso);
+			_Qual.Add(S.Qualifica);
 		}
 		
 
@@ -269,7 +269,7 @@ namespace Package626
 			_Registro.RemoveAt(i);
 			_Mans.Remove(D.Mansione);
 			_Cont.Remove(D.TipoContratto);
-			_Qual.Remove(D.Sesso);
+			_Qual.Remove(D.Qualifica);
 			this.Refresh();
 		}
 

@@ -315,242 +315,247 @@ namespace Package626
 
 			oWord = new Word.ApplicationClass();
 			oWord.Visible = false;
-
-			oDoc = oWord.Documents.AddOld(ref oMissing, ref oMissing);
-			// Each step raises the bar by 1. If the bar's Maximum is lower than the number of
-			// steps, setting Value throws ArgumentOutOfRangeException.
-			Bar.Value += 1;
-			Text.Text = "Apertura Documento";
-			Text.Refresh();
-			Bar.Refresh();
-			// Refresh forces a repaint, because this runs on the UI thread and the form would not
-			// redraw until the method returns.
-			Text.Text = "Stampa Intestazione";
-			Text.Refresh();
-			PrintIntestazione();
-			Bar.Value += 1;
-			Bar.Refresh();
-			PrintIndice();
-
-			Text.Text = "Stampa Indice";
-			Text.Refresh();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Premessa";
-			Text.Refresh();
-
-			PrintPremessa();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Dati Studio";
-			Text.Refresh();
-
-			PrintStudio();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Documenti";
-			Text.Refresh();
-
-			PrintDocumenti();
-			Bar.Value += 1;
-			Bar.Refresh();
-
-			PrintLuogoDiLavoro();
-			Text.Text = "Stampa Luogo di Lavoro";
-			Text.Refresh();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Attrezzature";
-			Text.Refresh();
-			PrintAttrezzature();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Rischi elettrico";
-			Text.Refresh();
-			PrintElettrico();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Testi 2";
-			Text.Refresh();
-			PrintTesti(2);
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Outsourcing";
-			Text.Refresh();
-			PrintOutsourcing();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Testi 3";
-			Text.Refresh();
-			PrintTesti(3);
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Video Terminale";
-			Text.Refresh();
-			PrintVideoTerminali();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa DPI";
-			Text.Refresh();
-			PrintDPI();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Testi 4";
-			Text.Refresh();
-			PrintTesti(4);
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Coinvolgimento";
-			Text.Refresh();
-			PrintCoinvolgimento();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Testi 5";
-			Text.Refresh();
-			PrintTesti(5);
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Registro Infortuni";
-			Text.Refresh();
-			PrintRegistro();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Testi 6";
-			Text.Refresh();
-			PrintTesti(6);
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Rischi";
-			Text.Refresh();
-			PrintRischi();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Testi 7";
-			Text.Refresh();
-			PrintTesti(7);
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Sistema Sicurezza";
-			Text.Refresh();
-			PrintDataSistemaSicurezza();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Testi 8";
-			Text.Refresh();
-			PrintTesti(8);
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Anni e Date";
-			Text.Refresh();
-			PrintAnniDate();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Testi 9";
-			Text.Refresh();
-			PrintTesti(9);
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Ultima";
-			Text.Refresh();
-			PrintUltima();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Copertina";
-			Text.Refresh();
-			PrintCopertina();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Adempimenti";
-			Text.Refresh();
-			// This step is skipped when the list is empty, and it never raises the bar.
-			if (Corrente.ListaAdempimenti.Count > 0)
-				PrintAdempimenti();
-			Text.Text = "Stampa Check-List Ambientale";
-			Text.Refresh();
-			PrintSIAM();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Check-List Antincendio";
-			Text.Refresh();
-			PrintSIAI();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Check-List Primo soccorso";
-			Text.Refresh();
-			PrintSIPS();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Rischi Ambientali";
-			Text.Refresh();
-			PrintNOAmbiente();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Rischi Antincendio";
-			Text.Refresh();
-			PrintNOAntincendio();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Rischi Primo soccorso";
-			Text.Refresh();
-			PrintNOPrimoSoccorso();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Suggerimenti Antincendio";
-			Text.Refresh();
-			PrintSuggerimentiAI();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Documenti Richiesti";
-			Text.Refresh();
-			PrintDocumentiNO();
-			Bar.Value += 1;
-			Bar.Refresh();
-			Text.Text = "Stampa Autorizzazioni";
-			Text.Refresh();
-			// These two run after all content so they reach every section created above.
-			PrintAutorizzazione();
-			PrintNPagina();
-			
-			object oFalse = true;
-			object oFalse1 = false;
-			// This switches Word's active printer for the whole instance.
-			oWord.ActivePrinter = PrinterName;
-			object oBool = true;
-			object oPRange = Word.WdPrintOutRange.wdPrintAllDocument;
-			object oItem = 1;
-			object oPages = Word.WdPrintOutPages.wdPrintAllPages;
-
-			object oFrom = false;
-			object oOCopies = false;
-
-			object oTypeMissing = Type.Missing;
-			
-			object printToFile = oTypeMissing;
-			
-			object Collate = false;
-			object Background = 1;
-			object PageType = 1;
-			
-			Text.Text = "Invio Documento alla Stampante";
-			Text.Refresh();
-			// The first argument true asks Word to print in the background, so the call can return
-			// before spooling ends.
-			oDoc.PrintOutOld(ref oBool, ref oTypeMissing, ref oPRange, ref oTypeMissing, ref oTypeMissing, ref oTypeMissing, ref oTypeMissing, ref oItem, ref oTypeMissing, ref oPages, ref oFrom, ref oOCopies,
-							 ref oTypeMissing, ref Collate);
-			// Waits until background printing has finished, polling every 250 ms. Closing or
-			// quitting earlier could cut off the job.
-			while (oWord.BackgroundPrintingStatus > 0)
-				System.Threading.Thread.Sleep(250);
-
 			// The report is never saved; the printed copy is the only output.
 			object saveOption = Word.WdSaveOptions.wdDoNotSaveChanges;
-			oDoc.Close(ref saveOption, ref oMissing, ref oMissing);
-			for (int i=0; i<oWord.Documents.Count; ++i)
-			oWord.Documents.Close(ref saveOption, ref oMissing, ref oMissing);
+			try
+			{
+
+				oDoc = oWord.Documents.AddOld(ref oMissing, ref oMissing);
+				// Each step raises the bar by 1. If the bar's Maximum is lower than the number of
+				// steps, setting Value throws ArgumentOutOfRangeException.
+				Bar.Value += 1;
+				Text.Text = "Apertura Documento";
+				Text.Refresh();
+				Bar.Refresh();
+				// Refresh forces a repaint, because this runs on the UI thread and the form would not
+				// redraw until the method returns.
+				Text.Text = "Stampa Intestazione";
+				Text.Refresh();
+				PrintIntestazione();
+				Bar.Value += 1;
+				Bar.Refresh();
+				PrintIndice();
+
+				Text.Text = "Stampa Indice";
+				Text.Refresh();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Premessa";
+				Text.Refresh();
+
+				PrintPremessa();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Dati Studio";
+				Text.Refresh();
+
+				PrintStudio();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Documenti";
+				Text.Refresh();
+
+				PrintDocumenti();
+				Bar.Value += 1;
+				Bar.Refresh();
+
+				PrintLuogoDiLavoro();
+				Text.Text = "Stampa Luogo di Lavoro";
+				Text.Refresh();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Attrezzature";
+				Text.Refresh();
+				PrintAttrezzature();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Rischi elettrico";
+				Text.Refresh();
+				PrintElettrico();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Testi 2";
+				Text.Refresh();
+				PrintTesti(2);
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Outsourcing";
+				Text.Refresh();
+				PrintOutsourcing();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Testi 3";
+				Text.Refresh();
+				PrintTesti(3);
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Video Terminale";
+				Text.Refresh();
+				PrintVideoTerminali();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa DPI";
+				Text.Refresh();
+				PrintDPI();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Testi 4";
+				Text.Refresh();
+				PrintTesti(4);
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Coinvolgimento";
+				Text.Refresh();
+				PrintCoinvolgimento();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Testi 5";
+				Text.Refresh();
+				PrintTesti(5);
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Registro Infortuni";
+				Text.Refresh();
+				PrintRegistro();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Testi 6";
+				Text.Refresh();
+				PrintTesti(6);
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Rischi";
+				Text.Refresh();
+				PrintRischi();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Testi 7";
+				Text.Refresh();
+				PrintTesti(7);
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Sistema Sicurezza";
+				Text.Refresh();
+				PrintDataSistemaSicurezza();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Testi 8";
+				Text.Refresh();
+				PrintTesti(8);
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Anni e Date";
+				Text.Refresh();
+				PrintAnniDate();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Testi 9";
+				Text.Refresh();
+				PrintTesti(9);
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Ultima";
+				Text.Refresh();
+				PrintUltima();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Copertina";
+				Text.Refresh();
+				PrintCopertina();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Adempimenti";
+				Text.Refresh();
+				// This step is skipped when the list is empty, and it never raises the bar.
+				if (Corrente.ListaAdempimenti.Count > 0)
+					PrintAdempimenti();
+				Text.Text = "Stampa Check-List Ambientale";
+				Text.Refresh();
+				PrintSIAM();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Check-List Antincendio";
+				Text.Refresh();
+				PrintSIAI();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Check-List Primo soccorso";
+				Text.Refresh();
+				PrintSIPS();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Rischi Ambientali";
+				Text.Refresh();
+				PrintNOAmbiente();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Rischi Antincendio";
+				Text.Refresh();
+				PrintNOAntincendio();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Rischi Primo soccorso";
+				Text.Refresh();
+				PrintNOPrimoSoccorso();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Suggerimenti Antincendio";
+				Text.Refresh();
+				PrintSuggerimentiAI();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Documenti Richiesti";
+				Text.Refresh();
+				PrintDocumentiNO();
+				Bar.Value += 1;
+				Bar.Refresh();
+				Text.Text = "Stampa Autorizzazioni";
+				Text.Refresh();
+				// These two run after all content so they reach every section created above.
+				PrintAutorizzazione();
+				PrintNPagina();
 			
-			// Quitting ends the hidden Word process. Without it, a hidden instance would stay
-			// running after each print.
-			oWord.Quit(ref saveOption, ref oMissing, ref oMissing);
+				object oFalse = true;
+				object oFalse1 = false;
+				// This switches Word's active printer for the whole instance.
+				oWord.ActivePrinter = PrinterName;
+				object oBool = true;
+				object oPRange = Word.WdPrintOutRange.wdPrintAllDocument;
+				object oItem = 1;
+				object oPages = Word.WdPrintOutPages.wdPrintAllPages;
+
+				object oFrom = false;
+				object oOCopies = false;
+
+				object oTypeMissing = Type.Missing;
+			
+				object printToFile = oTypeMissing;
+			
+				object Collate = false;
+				object Background = 1;
+				object PageType = 1;
+			
+				Text.Text = "Invio Documento alla Stampante";
+				Text.Refresh();
+				// The first argument true asks Word to print in the background, so the call can return
+				// before spooling ends.
+				oDoc.PrintOutOld(ref oBool, ref oTypeMissing, ref oPRange, ref oTypeMissing, ref oTypeMissing, ref oTypeMissing, ref oTypeMissing, ref oItem, ref oTypeMissing, ref oPages, ref oFrom, ref oOCopies,
+								 ref oTypeMissing, ref Collate);
+				// Waits until background printing has finished, polling every 250 ms. Closing or
+				// quitting earlier could cut off the job.
+				while (oWord.BackgroundPrintingStatus > 0)
+					System.Threading.Thread.Sleep(250);
+
+				oDoc.Close(ref saveOption, ref oMissing, ref oMissing);
+				for (int i=0; i<oWord.Documents.Count; ++i)
+				oWord.Documents.Close(ref saveOption, ref oMissing, ref oMissing);
+			}
+			finally
+			{
+				// Quitting ends the hidden Word process, also when a step above fails. Without it,
+				// a hidden instance would stay running after each print.
+				oWord.Quit(ref saveOption, ref oMissing, ref oMissing);
+			}
 		}
 	}
 }

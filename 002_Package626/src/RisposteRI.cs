@@ -34,6 +34,7 @@ namespace Package626
         {
             RisposteRI R=Clone();
             R.Order();
+            if(R.Count==0)                   return "RISCHI BASSI";
             if(R.Extract(0).I=="D")          return "RISCHI ELEVATI";
             else if (R.Extract(0).I=="C")    return "RISCHI MEDIO-ALTI";
             else if (R.Extract(0).I=="B")    return "RISCHI MEDIO-BASSI";

@@ -269,7 +269,10 @@ namespace Microsoft.Office.Interop.Word
 		/// </summary>
 		public int BackgroundPrintingStatus { get { return 0; } }
 		public Selection Selection { get { return Attivo.Selezione; } }
-		public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { }
+		/// <summary>
+		/// Quitting closes every open document, as Word does.
+		/// </summary>
+		public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { Documents.Close(ref SaveChanges, ref OriginalFormat, ref RouteDocument); }
 	}
 
 	public class ApplicationClass : _Application
