@@ -25,6 +25,31 @@ namespace Tests
             C.GetType().GetMethod(Nome + "_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { null, null });
         }
 
+        static void Evento(Control C, string Metodo, object Mittente)
+        {
+            C.GetType().GetMethod(Metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { Mittente, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs A, closing the message boxes it shows; returns their texts.
+        /// </summary>
+        static string[] Messaggi(Action A)
+        {
+            var Testi = new System.Collections.Generic.List<string>();
+            Timer T = new Timer { Interval = 100 };
+            T.Tick += delegate
+            {
+                foreach (Form M in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    Testi.Add((string)M.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(M));
+                    M.Close();
+                }
+            };
+            T.Start();
+            try { A(); } finally { T.Dispose(); }
+            return Testi.ToArray();
+        }
+
         static FormScheda626 Scheda(string Cartella, out Form1 Principale)
         {
             Principale = new Form1(Cartella);
@@ -47,12 +72,16 @@ namespace Tests
             Assert.True(Trova<CheckBox>(S, "DOC1").Checked && Trova<CheckBox>(S, "DOC2").Checked);
             Trova<CheckBox>(S, "DOC1").Checked = false;
             S.AddRiunito(new Riunito("", "", 3, "Guanti in nitrile", "SI", "Annuale", ""));
+            Evento(S, "T2_Click", Trova<TextBox>(S, "AM1S"));
+            Evento(S, "T3_Click", Trova<TextBox>(S, "PS1N"));
             S.Salva();
 
             Dichiarazione D = new Dati626(Cartella).RequestPacchetto(new Dichiarazioni()).Extract(0);
             Assert.Equal(new DateTime(2026, 5, 4), D.Data.Date);
             Assert.Equal("Guanti in nitrile", D.DatiRiuniti.Extract(0).Descrizione);
             Assert.Equal("1", D.ATRisposte.Extract("AT2Q").Quantità);
+            Assert.Equal("I pavimenti sono lavabili e privi di irregolarità?", D.AMRisposte.Extract("AM1").Testo);
+            Assert.Equal("È presente la cassetta di pronto soccorso?", D.PSRisposte.Extract("PS1").Testo);
             Assert.Equal(1, Apri.MenuItems.Count);
             Assert.Equal(1, new Form1(Cartella).Menu.MenuItems[0].MenuItems[1].MenuItems.Count);
             FormScheda626 Riaperta = new FormScheda626(F, new Dati626(Cartella), D);
@@ -93,15 +122,19 @@ namespace Tests
 
             L.SelectedNode = L.Nodes[0];
             Trova<TextBox>(S, "Studio").Text = "STUDIO ROSSI";
+            Trova<TextBox>(S, "InizioAtt").Text = "1990";
             L.SelectedNode = L.Nodes[7];
             Trova<RadioButton>(S, "radioButton1").Checked = true;
             Trova<TextBox>(S, "Cognome").Text = "Bianchi";
-            L.SelectedNode = L.Nodes[3];
+            // A date that does not read is reported when the panel is left.
+            Trova<TextBox>(S, "DataNascita").Text = "31/02/1970";
+            Assert.Equal(new[] { "La data di nascita introdotta non è corretta" }, Messaggi(() => L.SelectedNode = L.Nodes[3]));
             Trova<TextBox>(S, "Cognome").Text = "Verdi";
             Trova<TextBox>(S, "Nome").Text = "Anna";
             Trova<TextBox>(S, "LuogoNascita").Text = "Roma";
             Trova<TextBox>(S, "DataNascita").Text = new DateTime(1990, 2, 3).ToShortDateString();
             Trova<TextBox>(S, "Mansione").Text = "Assistente";
+            Trova<TextBox>(S, "Qualifica").Text = "ASO";
             Trova<Button>(S, "button1").PerformClick();
             L.SelectedNode = L.Nodes[0];
 
@@ -110,6 +143,7 @@ namespace Tests
             Assert.Equal("Bianchi", S.DC.DatiMedico.Cognome);
             Assert.Equal("Assistente", S.DC.DatiDipendenti.Extract(0).Mansione);
             Assert.Equal("Assistente", S.DC.DatiDipendenti.Mansioni.Extract(0));
+            Assert.Equal("ASO", S.DC.DatiDipendenti.Qualifiche.Extract(0));
 
             // The worker becomes the workers' representative through the import window.
             L.SelectedNode = L.Nodes[6];
@@ -118,11 +152,28 @@ namespace Tests
             FormSeleziona Sel = Application.OpenForms.OfType<FormSeleziona>().Last();
             ListView Lista = Trova<ListView>(Sel, "Lista");
             Lista.FocusedItem = Lista.Items[0];
+            Lista.Items[0].Selected = true;
             Link(Sel, "linkLabel1");
             Assert.Equal("Verdi", Trova<TextBox>(S, "Cognome").Text);
             L.SelectedNode = L.Nodes[0];
             Assert.True(S.DC.DatiRappresentante.SI);
             Assert.Equal("Anna", S.DC.DatiRappresentante.Nome);
+
+            // The employer taken as RSPP stays in the saved declaration.
+            S.DC.DatiDatoriLavoro.Add(new DatoreLavoro("", "", "Rossi", "Mario", "Roma", new DateTime(1960, 1, 1), true, false, false, ""));
+            S.Salva();
+            L.SelectedNode = L.Nodes[5];
+            Trova<RadioButton>(S, "radioButton1").Checked = true;
+            Link(Trova<Panel>(S, "PannelloStudio").Controls.OfType<UsRSPP>().Single(), "linkLabel3");
+            Sel = Application.OpenForms.OfType<FormSeleziona>().Last();
+            Lista = Trova<ListView>(Sel, "Lista");
+            Lista.FocusedItem = Lista.Items[0];
+            Lista.Items[0].Selected = true;
+            Link(Sel, "linkLabel1");
+            L.SelectedNode = L.Nodes[0];
+            Assert.Equal("Rossi", S.DC.DatiRSPP.Cognome);
+            Assert.NotEqual("", S.DC.Id);
+            Assert.Equal(S.DC.Id, S.DC.DatiRSPP.IdDichiarazione);
         }
 
         [Fact]
@@ -132,6 +183,7 @@ namespace Tests
             FormScheda626 S = Scheda(Ambiente.NuoviDati(), out F);
             TreeView L = Trova<TreeView>(S, "ListaStudio");
             Trova<TabControl>(S, "tabControl1").SelectedIndex = 1;
+            Trova<TextBox>(S, "InizioAtt").Text = "1990";
             L.SelectedNode = L.Nodes[11];
             Trova<TextBox>(S, "Vidimazione").Text = new DateTime(2020, 1, 2).ToShortDateString();
             Trova<RadioButton>(S, "radioButton1").Checked = true;
@@ -195,6 +247,11 @@ namespace Tests
             string[] Voci = C.Controls.Find("PanRis", true).First().Controls.OfType<CheckBox>().Select(c => c.Text).ToArray();
             Assert.Equal(new[] { "Puntura con aghi e strumenti taglienti", "Esposizione a disinfettanti" }, Voci);
             Assert.Equal("Attività : Chirurgia orale", Trova<Label>(C, "Intestazione").Text);
+            // Unticking a risk rebuilds the preventions and the DPI, disposing the old boxes.
+            CheckBox Prevenzione = Trova<Panel>(C, "PanPrev").Controls.OfType<CheckBox>().First();
+            CheckBox DPI = Trova<Panel>(C, "PanDPI").Controls.OfType<CheckBox>().First();
+            ((CheckBox)Trova<Panel>(C, "PanRis").Controls[0]).Checked = false;
+            Assert.True(Prevenzione.IsDisposed && DPI.IsDisposed);
             Trova<TreeView>(T, "ListaAttività").Nodes[0].Checked = true;
             Assert.Equal("Attività : Igiene orale", Trova<Label>(F.MdiChildren.OfType<FormCompilaRischi>().Single(), "Intestazione").Text);
         }

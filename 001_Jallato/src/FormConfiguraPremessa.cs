@@ -68,11 +68,12 @@ namespace Jallato
         }
 
         /// <summary>
-        /// Assumes a single font across the selection. RichTextBox reports SelectionFont as null
-        /// when the selection mixes fonts.
+        /// RichTextBox reports SelectionFont as null when the selection mixes fonts; the style
+        /// buttons then leave the text as it is.
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
+            if (this.textBox1.SelectionFont == null) return;
             if (!this.textBox1.SelectionFont.Bold)
             {
                 this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, FontStyle.Bold | this.textBox1.SelectionFont.Style);
@@ -97,6 +98,7 @@ namespace Jallato
 
         private void button4_Click(object sender, EventArgs e)
         {
+            if (this.textBox1.SelectionFont == null) return;
             if (!this.textBox1.SelectionFont.Italic)
             {
                 this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, FontStyle.Italic | this.textBox1.SelectionFont.Style);
@@ -121,6 +123,7 @@ namespace Jallato
 
         private void button5_Click(object sender, EventArgs e)
         {
+            if (this.textBox1.SelectionFont == null) return;
             if (!this.textBox1.SelectionFont.Underline)
             {
                 this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, FontStyle.Underline | this.textBox1.SelectionFont.Style);
@@ -354,7 +357,9 @@ namespace Jallato
             // An empty file returns the default-constructed Premessa instead of deserializing.
             if (serializationStream.Length > 0L)
             {
-                obj2 = (Premessa) formatter.Deserialize(serializationStream);
+                // A file that does not deserialize is closed before the error goes on.
+                try { obj2 = (Premessa) formatter.Deserialize(serializationStream); }
+                catch { serializationStream.Close(); throw; }
             }
             serializationStream.Close();
             return obj2;

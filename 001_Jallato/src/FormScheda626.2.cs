@@ -49,7 +49,7 @@ namespace Jallato
                 TipFaseLavoro Test = FCorrenti.Extract(i);
                 ListaFasi.Nodes.Add(Test.NomeFase);
             }
-            ListaAttivitàFasi.ExpandAll();
+            ListaFasi.ExpandAll();
         }
         void RiempiAmbienti()
         {

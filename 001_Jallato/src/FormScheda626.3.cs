@@ -150,7 +150,8 @@ namespace Jallato
         private void RiempiDomandeDoc()
         {
             // Clearing first lets a refill replace the previous rows instead of stacking on top of
-            // them.
+            // them; the old rows are disposed, so their windows are freed.
+            for (int k = PannelloDocumenti.Controls.Count - 1; k >= 0; k--) PannelloDocumenti.Controls[k].Dispose();
             PannelloDocumenti.Controls.Clear();
        
             DomandaDoc D;

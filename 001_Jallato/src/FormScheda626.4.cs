@@ -289,6 +289,8 @@ private void RiempiPannello(GroupBox G, DomandaPS D) {
 public void InserisciListaRischi(TipRischi T,string IdAttività) {
 	TipRischio TAt;
 	
+	// Disposing the old controls frees their windows; Clear alone only detaches them.
+	for (int k = PannelloRischiFasi.Controls.Count - 1; k >= 0; k--) PannelloRischiFasi.Controls[k].Dispose();
 	PannelloRischiFasi.Controls.Clear();
 
 	for (int ix = 0; ix < T.Count; ix++) {

@@ -49,7 +49,8 @@ namespace Jallato
 			bf.Binder=new PremessaBinder();
 			// An empty file, including one just created by OpenOrCreate, yields a fresh Premessa.
 			// The binder must be set before this call to take effect.
-			if (s.Length>0)cn=(Premessa)bf.Deserialize(s);
+			try { if (s.Length>0)cn=(Premessa)bf.Deserialize(s); }
+			catch { s.Close(); throw; }
 			s.Close();
 			return cn;
 		}
@@ -63,10 +64,10 @@ namespace Jallato
 			int Indice;
 			// The heading is searched in upper case with MatchCase, so only an upper-case
 			// occurrence in the text matches. A result of -1 leaves the selection where it was.
-			Indice=richTextBox1.Find(IndicePremessa.SelectedNode.Text.ToUpper(),richTextBox1.Text.Length,RichTextBoxFinds.MatchCase);
+			Indice=richTextBox1.Find(IndicePremessa.SelectedNode.Text.ToUpper(),0,RichTextBoxFinds.MatchCase);
 			if (Indice==-1)return;
 			richTextBox1.SelectionStart=Indice;
-			richTextBox1.SelectionCharOffset=IndicePremessa.SelectedNode.Text.Length;
+			richTextBox1.SelectionLength=IndicePremessa.SelectedNode.Text.Length;
 		}
 
 		private void ComponiLegale()
@@ -258,11 +259,11 @@ namespace Jallato
 			richTextBox1.SelectionStart=richTextBox1.Text.Length-1;
 			richTextBox1.Focus();
 			int Indice;
-			Indice=richTextBox1.Find(IndicePremessa.SelectedNode.Text.ToUpper(),richTextBox1.Text.Length,
+			Indice=richTextBox1.Find(IndicePremessa.SelectedNode.Text.ToUpper(),0,
 				RichTextBoxFinds.MatchCase);
 			if (Indice==-1)return;
 			richTextBox1.SelectionStart=Indice;
-			richTextBox1.SelectionCharOffset=IndicePremessa.SelectedNode.Text.Length;
+			richTextBox1.SelectionLength=IndicePremessa.SelectedNode.Text.Length;
 		}
 
 		private void White()
@@ -274,7 +275,7 @@ namespace Jallato
 
 		/// <summary>
 		/// Switching nodes first saves the panel being left, but only when Linguetta differs from
-		/// the new index. An exception from Save is discarded and the switch goes ahead.
+		/// the new index. An exception from Save is shown, and the switch goes ahead.
 		/// </summary>
 		private void ListaStudio_AfterSelect(object sender, TreeViewEventArgs e)
 		{
@@ -288,7 +289,8 @@ namespace Jallato
 						// to rebuild the panel.
 						PG=e.Node.Index;
 					}
-				}catch(Exception ){
+				}catch(Exception Errore){
+					MessageBox.Show(Errore.Message);
 				}
 			}
 

@@ -33,7 +33,7 @@ namespace Jallato
                     DomandaAT dat = ATDomande.Extract(c.Count-1);
                     if (PannelloAttrezzature.Controls[i].Text == dat.Aiuto || PannelloAttrezzature.Controls[i].Text == "")
                     {
-                        // Controls[i - 4] is the first control after the name. A row is only
+                        // Controls[i - 4] is the row's first control, the quantity. A row is only
                         // required when that value is not "0".
                         if (PannelloAttrezzature.Controls[i - 4].Text != "0")
                         {
@@ -132,10 +132,10 @@ namespace Jallato
                 // and anything else is saved with an empty answer. This variant never throws on
                 // unanswered questions, so an incomplete form can still be saved.
                 if (G.Controls[1].BackColor == Color.GreenYellow)
-                    r.Add(new RispostaAM(G.Name, Corrente.Id, G.Controls[4].Text, "SI", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
+                    r.Add(new RispostaAM(G.Name, Corrente.Id, G.Controls[0].Text, "SI", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
                 else
                     if (G.Controls[2].BackColor == Color.Red)
-                        r.Add(new RispostaAM(G.Name, Corrente.Id, G.Controls[5].Text, "NO", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
+                        r.Add(new RispostaAM(G.Name, Corrente.Id, G.Controls[0].Text, "NO", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
                     else
                        r.Add(new RispostaAM(G.Name, Corrente.Id, H.Text, "", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
             }
@@ -210,10 +210,10 @@ namespace Jallato
                 Control G = PannelloPS.Controls[i];
                 Control H = G.Controls[0];
                 if (G.Controls[1].BackColor == Color.GreenYellow)
-                    r.Add(new RispostaPS(G.Name, Corrente.Id, G.Controls[4].Text, "SI", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
+                    r.Add(new RispostaPS(G.Name, Corrente.Id, G.Controls[0].Text, "SI", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
                 else
                     if (G.Controls[2].BackColor == Color.Red)
-                        r.Add(new RispostaPS(G.Name, Corrente.Id, G.Controls[5].Text, "NO", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
+                        r.Add(new RispostaPS(G.Name, Corrente.Id, G.Controls[0].Text, "NO", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
                     else
                         r.Add(new RispostaPS(G.Name, Corrente.Id, H.Text, "", G.Controls[3].Text, G.Controls[4].Text, G.Controls[5].Text, Convert.ToInt32(G.Controls[6].Text), Convert.ToInt32(G.Controls[7].Text)));
             }

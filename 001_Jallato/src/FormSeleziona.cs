@@ -143,9 +143,9 @@ namespace Jallato
 
 		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			// FocusedItem is used rather than SelectedItems. When no row has focus, a message is
-			// shown and the dialog stays open.
-			if (Lista.FocusedItem==null)
+			// FocusedItem is used rather than SelectedItems. When no row has focus, or the focused
+			// row is not selected, a message is shown and the dialog stays open.
+			if (Lista.FocusedItem==null || !Lista.FocusedItem.Selected)
 				MessageBox.Show("Utente non selezionato.");
 			else
 			{

@@ -183,6 +183,8 @@ namespace Jallato
 
         private void RiempiDPI(Package626.TipologieDPI T)
         {
+            // Disposing the old boxes frees their windows; Clear alone only detaches them.
+            for (int k = PanDPI.Controls.Count - 1; k >= 0; k--) PanDPI.Controls[k].Dispose();
             PanDPI.Controls.Clear();
             Package626.TipologiaDPI TP;
             CheckBox C;
@@ -203,6 +205,7 @@ namespace Jallato
 
         private void RiempiPrevenzioni()
         {
+            for (int k = PanPrev.Controls.Count - 1; k >= 0; k--) PanPrev.Controls[k].Dispose();
             PanPrev.Controls.Clear();
             Package626.TipPrevenzione TP;
             CheckBox C;

@@ -474,9 +474,9 @@ namespace Jallato
 			Nome.ReadOnly=false;
 			DataNascita.ReadOnly=false;
 			LuogoNascita.ReadOnly=false;
-			// Keeps only the identity fields and clears training, notes, appointment date, role
-			// and id.
-			Corrente.SetRSPP ("",R.Cognome,R.Nome,"",R.LuogoNascita,R.DataNascita,"","","");
+			// Keeps only the identity fields and the declaration id, and clears training, notes,
+			// appointment date and role.
+			Corrente.SetRSPP (Corrente.IdDichiarazione,R.Cognome,R.Nome,"",R.LuogoNascita,R.DataNascita,"","","");
 			Riempi();
 			Cognome.ReadOnly=radioButton1.Checked;
 			Nome.ReadOnly=radioButton1.Checked;
