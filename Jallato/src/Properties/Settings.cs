@@ -1,7 +1,7 @@
 namespace Jallato.Properties
 {
 	/// <summary>
-	/// The program's settings: it has none yet (FormScheda626.6.cs imports the namespace).
+	/// The program's settings: it has none yet (FormScheda626.Risposte.cs imports the namespace).
 	/// </summary>
 	internal sealed class Settings
 	{
