@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using MotoreDati626;
 using Package626;
-using Jallato.Properties;
 namespace Jallato
 {
     public partial class FormScheda626 : Form
