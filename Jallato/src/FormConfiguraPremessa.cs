@@ -30,7 +30,7 @@ namespace Jallato
         private Label label1;
         private OpenFileDialog openFileDialog1;
         private Dati626 Standalone;
-        private RichTextBox textBox1;
+        private RichTextBox richTextBox1;
 
         /// <summary>
         /// Standalone must be set before PremessaOpen runs, because the file path is built from its
@@ -41,25 +41,25 @@ namespace Jallato
             this.InitializeComponent();
             this.Standalone = D;
             // Assigning Rtf shows the saved preface with its formatting.
-            this.textBox1.Rtf = this.PremessaOpen().Testo;
+            this.richTextBox1.Rtf = this.PremessaOpen().Testo;
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
             // Rtf is stored rather than Text, so bold, italic, fonts, colours and alignment
             // survive the save.
-            this.PremessaSave(new Premessa(this.textBox1.Rtf));
+            this.PremessaSave(new Premessa(this.richTextBox1.Rtf));
             MessageBox.Show("Documento salvato correttamente");
         }
 
         private void button10_Click(object sender, EventArgs e)
         {
-            this.textBox1.SelectionAlignment = HorizontalAlignment.Center;
+            this.richTextBox1.SelectionAlignment = HorizontalAlignment.Center;
         }
 
         private void button11_Click(object sender, EventArgs e)
         {
-            this.textBox1.SelectionAlignment = HorizontalAlignment.Right;
+            this.richTextBox1.SelectionAlignment = HorizontalAlignment.Right;
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -73,74 +73,74 @@ namespace Jallato
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
-            if (this.textBox1.SelectionFont == null) return;
-            if (!this.textBox1.SelectionFont.Bold)
+            if (this.richTextBox1.SelectionFont == null) return;
+            if (!this.richTextBox1.SelectionFont.Bold)
             {
-                this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, FontStyle.Bold | this.textBox1.SelectionFont.Style);
+                this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, FontStyle.Bold | this.richTextBox1.SelectionFont.Style);
             }
             else
             {
-                bool underline = this.textBox1.SelectionFont.Underline;
-                bool italic = this.textBox1.SelectionFont.Italic;
+                bool underline = this.richTextBox1.SelectionFont.Underline;
+                bool italic = this.richTextBox1.SelectionFont.Italic;
                 // Turning bold off resets the style to Regular and then adds back only underline
                 // and italic. For example, Bold|Italic|Strikeout becomes Italic.
-                this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, FontStyle.Regular);
+                this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, FontStyle.Regular);
                 if (underline)
                 {
-                    this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, this.textBox1.SelectionFont.Style | FontStyle.Underline);
+                    this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, this.richTextBox1.SelectionFont.Style | FontStyle.Underline);
                 }
                 if (italic)
                 {
-                    this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, this.textBox1.SelectionFont.Style | FontStyle.Italic);
+                    this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, this.richTextBox1.SelectionFont.Style | FontStyle.Italic);
                 }
             }
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
-            if (this.textBox1.SelectionFont == null) return;
-            if (!this.textBox1.SelectionFont.Italic)
+            if (this.richTextBox1.SelectionFont == null) return;
+            if (!this.richTextBox1.SelectionFont.Italic)
             {
-                this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, FontStyle.Italic | this.textBox1.SelectionFont.Style);
+                this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, FontStyle.Italic | this.richTextBox1.SelectionFont.Style);
             }
             else
             {
-                bool bold = this.textBox1.SelectionFont.Bold;
-                bool underline = this.textBox1.SelectionFont.Underline;
+                bool bold = this.richTextBox1.SelectionFont.Bold;
+                bool underline = this.richTextBox1.SelectionFont.Underline;
                 // Same reset as the bold toggle: only bold and underline are restored, so
                 // strikeout is dropped.
-                this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, FontStyle.Regular);
+                this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, FontStyle.Regular);
                 if (bold)
                 {
-                    this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, this.textBox1.SelectionFont.Style | FontStyle.Bold);
+                    this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, this.richTextBox1.SelectionFont.Style | FontStyle.Bold);
                 }
                 if (underline)
                 {
-                    this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, this.textBox1.SelectionFont.Style | FontStyle.Underline);
+                    this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, this.richTextBox1.SelectionFont.Style | FontStyle.Underline);
                 }
             }
         }
 
         private void button5_Click(object sender, EventArgs e)
         {
-            if (this.textBox1.SelectionFont == null) return;
-            if (!this.textBox1.SelectionFont.Underline)
+            if (this.richTextBox1.SelectionFont == null) return;
+            if (!this.richTextBox1.SelectionFont.Underline)
             {
-                this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, FontStyle.Underline | this.textBox1.SelectionFont.Style);
+                this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, FontStyle.Underline | this.richTextBox1.SelectionFont.Style);
             }
             else
             {
-                bool bold = this.textBox1.SelectionFont.Bold;
-                bool italic = this.textBox1.SelectionFont.Italic;
+                bool bold = this.richTextBox1.SelectionFont.Bold;
+                bool italic = this.richTextBox1.SelectionFont.Italic;
                 // Only bold and italic are restored after the reset.
-                this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, FontStyle.Regular);
+                this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, FontStyle.Regular);
                 if (bold)
                 {
-                    this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, this.textBox1.SelectionFont.Style | FontStyle.Bold);
+                    this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, this.richTextBox1.SelectionFont.Style | FontStyle.Bold);
                 }
                 if (italic)
                 {
-                    this.textBox1.SelectionFont = new System.Drawing.Font(this.textBox1.SelectionFont.FontFamily, this.textBox1.SelectionFont.Size, this.textBox1.SelectionFont.Style | FontStyle.Italic);
+                    this.richTextBox1.SelectionFont = new System.Drawing.Font(this.richTextBox1.SelectionFont.FontFamily, this.richTextBox1.SelectionFont.Size, this.richTextBox1.SelectionFont.Style | FontStyle.Italic);
                 }
             }
         }
@@ -153,8 +153,8 @@ namespace Jallato
             this.fontDialog1.ShowColor = true;
             if (DialogResult.OK == this.fontDialog1.ShowDialog())
             {
-                this.textBox1.SelectionFont = this.fontDialog1.Font;
-                this.textBox1.SelectionColor = this.fontDialog1.Color;
+                this.richTextBox1.SelectionFont = this.fontDialog1.Font;
+                this.richTextBox1.SelectionColor = this.fontDialog1.Color;
             }
         }
 
@@ -162,7 +162,7 @@ namespace Jallato
         {
             if (DialogResult.OK == this.colorDialog1.ShowDialog())
             {
-                this.textBox1.SelectionColor = this.colorDialog1.Color;
+                this.richTextBox1.SelectionColor = this.colorDialog1.Color;
             }
         }
 
@@ -175,7 +175,7 @@ namespace Jallato
                 {
                     // The one-argument LoadFile expects RTF content. A non-RTF file throws
                     // ArgumentException, which is shown to the user and leaves the text unchanged.
-                    this.textBox1.LoadFile(this.openFileDialog1.FileName);
+                    this.richTextBox1.LoadFile(this.openFileDialog1.FileName);
                 }
                 catch (Exception exception)
                 {
@@ -186,7 +186,7 @@ namespace Jallato
 
         private void button9_Click(object sender, EventArgs e)
         {
-            this.textBox1.SelectionAlignment = HorizontalAlignment.Left;
+            this.richTextBox1.SelectionAlignment = HorizontalAlignment.Left;
         }
 
         protected override void Dispose(bool disposing)
@@ -209,7 +209,7 @@ namespace Jallato
             this.button5 = new Button();
             this.button4 = new Button();
             this.button3 = new Button();
-            this.textBox1 = new RichTextBox();
+            this.richTextBox1 = new RichTextBox();
             this.label1 = new Label();
             this.fontDialog1 = new FontDialog();
             this.colorDialog1 = new ColorDialog();
@@ -220,108 +220,108 @@ namespace Jallato
             this.button11.BackColor = Color.White;
             this.button11.FlatStyle = FlatStyle.Flat;
             this.button11.Font = new System.Drawing.Font("Verdana", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.button11.Location = new Point(0x1d4, 0x58);
+            this.button11.Location = new Point(468, 88);
             this.button11.Name = "button11";
-            this.button11.Size = new Size(0x30, 0x20);
-            this.button11.TabIndex = 0x77;
+            this.button11.Size = new Size(48, 32);
+            this.button11.TabIndex = 119;
             this.button11.Text = ">>";
             this.button11.Click += new EventHandler(this.button11_Click);
             this.button10.BackColor = Color.White;
             this.button10.FlatStyle = FlatStyle.Flat;
             this.button10.Font = new System.Drawing.Font("Verdana", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.button10.Location = new Point(420, 0x58);
+            this.button10.Location = new Point(420, 88);
             this.button10.Name = "button10";
-            this.button10.Size = new Size(0x30, 0x20);
-            this.button10.TabIndex = 0x76;
+            this.button10.Size = new Size(48, 32);
+            this.button10.TabIndex = 118;
             this.button10.Text = "| |";
             this.button10.Click += new EventHandler(this.button10_Click);
             this.button9.BackColor = Color.White;
             this.button9.FlatStyle = FlatStyle.Flat;
             this.button9.Font = new System.Drawing.Font("Verdana", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.button9.Location = new Point(0x174, 0x58);
+            this.button9.Location = new Point(372, 88);
             this.button9.Name = "button9";
-            this.button9.Size = new Size(0x30, 0x20);
-            this.button9.TabIndex = 0x75;
+            this.button9.Size = new Size(48, 32);
+            this.button9.TabIndex = 117;
             this.button9.Text = "<<";
             this.button9.Click += new EventHandler(this.button9_Click);
             this.button8.BackColor = Color.White;
             this.button8.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.button8.Location = new Point(0x124, 0x58);
+            this.button8.Location = new Point(292, 88);
             this.button8.Name = "button8";
-            this.button8.Size = new Size(0x30, 0x20);
-            this.button8.TabIndex = 0x74;
+            this.button8.Size = new Size(48, 32);
+            this.button8.TabIndex = 116;
             this.button8.Text = "Load";
             this.button8.Click += new EventHandler(this.button8_Click);
             this.button7.BackColor = Color.White;
             this.button7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.button7.Location = new Point(0xf4, 0x58);
+            this.button7.Location = new Point(244, 88);
             this.button7.Name = "button7";
-            this.button7.Size = new Size(0x30, 0x20);
-            this.button7.TabIndex = 0x73;
+            this.button7.Size = new Size(48, 32);
+            this.button7.TabIndex = 115;
             this.button7.Text = "Color";
             this.button7.Click += new EventHandler(this.button7_Click);
             this.button6.BackColor = Color.White;
             this.button6.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.button6.Location = new Point(0xc4, 0x58);
+            this.button6.Location = new Point(196, 88);
             this.button6.Name = "button6";
-            this.button6.Size = new Size(0x30, 0x20);
-            this.button6.TabIndex = 0x72;
+            this.button6.Size = new Size(48, 32);
+            this.button6.TabIndex = 114;
             this.button6.Text = "Font";
             this.button6.Click += new EventHandler(this.button6_Click);
             this.button5.BackColor = Color.White;
             this.button5.Font = new System.Drawing.Font("Tahoma", 20.25f, FontStyle.Underline, GraphicsUnit.Point, 0);
-            this.button5.Location = new Point(140, 0x58);
+            this.button5.Location = new Point(140, 88);
             this.button5.Name = "button5";
-            this.button5.Size = new Size(0x20, 0x20);
-            this.button5.TabIndex = 0x71;
+            this.button5.Size = new Size(32, 32);
+            this.button5.TabIndex = 113;
             this.button5.Text = "S";
             this.button5.Click += new EventHandler(this.button5_Click);
             this.button4.BackColor = Color.White;
             this.button4.Font = new System.Drawing.Font("Tahoma", 20.25f, FontStyle.Italic, GraphicsUnit.Point, 0);
-            this.button4.Location = new Point(0x6c, 0x58);
+            this.button4.Location = new Point(108, 88);
             this.button4.Name = "button4";
-            this.button4.Size = new Size(0x20, 0x20);
-            this.button4.TabIndex = 0x70;
+            this.button4.Size = new Size(32, 32);
+            this.button4.TabIndex = 112;
             this.button4.Text = "C";
             this.button4.Click += new EventHandler(this.button4_Click);
             this.button3.BackColor = Color.White;
             this.button3.Font = new System.Drawing.Font("Tahoma", 20.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.button3.Location = new Point(0x4c, 0x58);
+            this.button3.Location = new Point(76, 88);
             this.button3.Name = "button3";
-            this.button3.Size = new Size(0x20, 0x20);
-            this.button3.TabIndex = 0x6f;
+            this.button3.Size = new Size(32, 32);
+            this.button3.TabIndex = 111;
             this.button3.Text = "B";
             this.button3.Click += new EventHandler(this.button3_Click);
-            this.textBox1.Font = new System.Drawing.Font("Palatino Linotype", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.textBox1.Location = new Point(0x18, 0x8e);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new Size(0x37c, 0x1d8);
-            this.textBox1.TabIndex = 110;
-            this.textBox1.Text = "";
-            this.label1.BackColor = Color.FromArgb(0xff, 0xc0, 0xff);
+            this.richTextBox1.Font = new System.Drawing.Font("Palatino Linotype", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.richTextBox1.Location = new Point(24, 142);
+            this.richTextBox1.Name = "richTextBox1";
+            this.richTextBox1.Size = new Size(892, 472);
+            this.richTextBox1.TabIndex = 110;
+            this.richTextBox1.Text = "";
+            this.label1.BackColor = Color.FromArgb(255, 192, 255);
             this.label1.Font = new System.Drawing.Font("Gill Sans MT", 24f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label1.Location = new Point(0x18, 14);
+            this.label1.Location = new Point(24, 14);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x374, 0x28);
-            this.label1.TabIndex = 0x6d;
+            this.label1.Size = new Size(884, 40);
+            this.label1.TabIndex = 109;
             this.label1.Text = "Premessa";
             this.label1.TextAlign = ContentAlignment.MiddleCenter;
             this.button1.BackColor = Color.Lime;
-            this.button1.Location = new Point(0x298, 0x58);
+            this.button1.Location = new Point(664, 88);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(0x68, 0x20);
+            this.button1.Size = new Size(104, 32);
             this.button1.TabIndex = 120;
             this.button1.Text = "Salva";
             this.button1.Click += new EventHandler(this.button1_Click);
             this.button2.BackColor = Color.Lime;
-            this.button2.Location = new Point(0x300, 0x58);
+            this.button2.Location = new Point(768, 88);
             this.button2.Name = "button2";
-            this.button2.Size = new Size(0x68, 0x20);
-            this.button2.TabIndex = 0x79;
+            this.button2.Size = new Size(104, 32);
+            this.button2.TabIndex = 121;
             this.button2.Text = "Esci";
             this.button2.Click += new EventHandler(this.button2_Click);
-            base.AutoScaleBaseSize = new Size(7, 0x15);
-            base.ClientSize = new Size(0x3b8, 0x275);
+            base.AutoScaleBaseSize = new Size(7, 21);
+            base.ClientSize = new Size(952, 629);
             base.Controls.Add(this.button2);
             base.Controls.Add(this.button1);
             base.Controls.Add(this.button11);
@@ -333,7 +333,7 @@ namespace Jallato
             base.Controls.Add(this.button5);
             base.Controls.Add(this.button4);
             base.Controls.Add(this.button3);
-            base.Controls.Add(this.textBox1);
+            base.Controls.Add(this.richTextBox1);
             base.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Palatino Linotype", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             base.Name = "FormConfiguraPremessa";
@@ -348,7 +348,7 @@ namespace Jallato
         /// </summary>
         private Premessa PremessaOpen()
         {
-            Premessa obj2 = new Premessa();
+            Premessa P = new Premessa();
             // OpenOrCreate makes an empty file on first use, so a missing preface yields a
             // zero-length stream rather than an exception.
             Stream serializationStream = File.Open(this.Standalone.Testi + @"\Premessa.txt", FileMode.OpenOrCreate);
@@ -358,11 +358,11 @@ namespace Jallato
             if (serializationStream.Length > 0L)
             {
                 // A file that does not deserialize is closed before the error goes on.
-                try { obj2 = (Premessa) formatter.Deserialize(serializationStream); }
+                try { P = (Premessa) formatter.Deserialize(serializationStream); }
                 catch { serializationStream.Close(); throw; }
             }
             serializationStream.Close();
-            return obj2;
+            return P;
         }
 
         /// <summary>
