@@ -209,7 +209,7 @@ namespace Package626
 			int k  = 0;
 
 			for ( int i=0; i<_Registro.Count; i++)
-				if ( (string)Extract(i).Nazionalità!="Italiana") k++;
+				if ( Extract(i).Nazionalità!="Italiana") k++;
 
 			return k;
 		}
