@@ -22,12 +22,12 @@ namespace Tests
 
         static void Link(Control C, string Nome)
         {
-            C.GetType().GetMethod(Nome + "_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { null, null });
+            Evento(C, Nome + "_LinkClicked", null);
         }
 
         static void Evento(Control C, string Metodo, object Mittente)
         {
-            C.GetType().GetMethod(Metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { Mittente, EventArgs.Empty });
+            C.GetType().GetMethod(Metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C, new object[] { Mittente, null });
         }
 
         /// <summary>
